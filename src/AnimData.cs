@@ -408,4 +408,10 @@ namespace synoRix
             }
         }
     }
+
+    public enum HandTypes { HandTypeHand = 0, Small, Medium, TestDongle, HandTypeMCD = 4, HandTypeUnknown = 5 }
+
+    public enum ThumbState { NonOpp = 0, Opp = 1 }
+
+    public enum TransducerType { BE_PERS = 1 }
 }

@@ -557,7 +557,7 @@ namespace synoRix
             this.cb_Beep.Checked = true;
             this.cb_Vibrate.Checked = true;
 
-            GlobalClass.Transducer = GlobalClass.TransducerType.electrodes;
+            GlobalClass.Transducer = GlobalClass.TD_ELECTRODES;
             
             GlobalClass.GlobalAutoGrip = 0;
 
@@ -798,7 +798,7 @@ namespace synoRix
             // Choosing rb_Electrode_B adds 1, so Mode0 gives 4 or 5 and the other modes give 6 or
             // 7.
             byte tempGlobalOpenCloseStrat = 0;
-            GlobalClass.Transducer = GlobalClass.TransducerType.lin_trans;
+            GlobalClass.Transducer = GlobalClass.TD_LINEAR;
 
             // Default values
             if (GlobalClass.GlobalMode == (byte)GlobalClass.SingleSiteMode.Mode0) tempGlobalOpenCloseStrat = 4;
@@ -817,7 +817,7 @@ namespace synoRix
             // Electrode strategy codes take the range 0 to 3: base 0 for threshold, or 2 for
             // proportional, plus 1 when rb_Electrode_B is checked.
             byte tempGlobalOpenCloseStrat = 0;
-            GlobalClass.Transducer = GlobalClass.TransducerType.electrodes;
+            GlobalClass.Transducer = GlobalClass.TD_ELECTRODES;
 
             if (!(GlobalClass.GlobalMode == (byte)GlobalClass.SingleSiteMode.Mode1 || GlobalClass.GlobalMode == (byte)GlobalClass.SingleSiteMode.Mode2))
             {

@@ -707,31 +707,30 @@ namespace synoRix
             //Set Threshold, On 2
             try
             {
-                // Same doubling rule, with a fallback of 179.
+                // Same doubling rule, with a fallback of 60 (cElecEbON_DFT).
                 GlobalClass.GlobalThreshOn2 = bBlockData[12];
                 if (GlobalClass.Transducer == 1)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
                     GlobalClass.GlobalThreshOn2 *= 2;
 
                 if (GlobalClass.GlobalThreshOn2 > 255)
-                    GlobalClass.GlobalThreshOn2 = 179;
+                    GlobalClass.GlobalThreshOn2 = 60;
                 else if (GlobalClass.GlobalThreshOn2 < 0)
-                    GlobalClass.GlobalThreshOn2 = 179;
+                    GlobalClass.GlobalThreshOn2 = 60;
             }
             catch { return false; }
 
             //Set Threshold, Max 2
             try
             {
-                // Same doubling rule, with a fallback of 60. The defaults mirror channel 1 in
-                // reverse: On 60 and Max 179 there, On 179 and Max 60 here.
+                // Same doubling rule, with a fallback of 179 (cElecEbMAX_DFT), as on channel 1.
                 GlobalClass.GlobalThreshMax2 = bBlockData[13];
                 if (GlobalClass.Transducer == 1)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
                     GlobalClass.GlobalThreshMax2 *= 2;
 
                 if (GlobalClass.GlobalThreshMax2 > 255)
-                    GlobalClass.GlobalThreshMax2 = 60;
+                    GlobalClass.GlobalThreshMax2 = 179;
                 else if (GlobalClass.GlobalThreshMax2 < 0)
-                    GlobalClass.GlobalThreshMax2 = 60;
+                    GlobalClass.GlobalThreshMax2 = 179;
             }
             catch { return false; }
 

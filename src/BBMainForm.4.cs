@@ -555,55 +555,54 @@ namespace synoRix
 				GlobalClass.bDataBlock1[9] = (byte)curTransducer;
 
 				// Electrode A Threshold ON - Byte 10
+				int threshOn = GlobalClass.GlobalThreshOn1;
 				if (GlobalClass.Transducer == 1) //dual
 				{
-					// Dual transducer thresholds are halved in place on the global, not on a copy,
-					// so each call halves again: 200 becomes 100, then 50 on the next call. The
-					// same applies to the three thresholds below.
-					GlobalClass.GlobalThreshOn1 = (int)(GlobalClass.GlobalThreshOn1 / 2);
+					// Dual transducer thresholds are halved on a copy, so the global keeps its
+					// value across sends. The same applies to the three thresholds below.
+					threshOn = (int)(threshOn / 2);
 					// Integer division toward zero keeps a negative value negative (-3 / 2 = -1),
 					// so this clamps it to 0 before the byte cast.
-					if (GlobalClass.GlobalThreshOn1 < 0)
-					{GlobalClass.GlobalThreshOn1 = 0;}
+					if (threshOn < 0)
+					{threshOn = 0;}
 				}
 
-				int threshOn = GlobalClass.GlobalThreshOn1;
 				Block1 += threshOn.ToString("X2");
 				GlobalClass.bDataBlock1[10] = (byte)threshOn;
 
 				// Electrode A Threshold MAX - Byte 11
+				int threshMax = GlobalClass.GlobalThreshMax1;
 				if (GlobalClass.Transducer == 1) //dual
 				{
-					GlobalClass.GlobalThreshMax1 = (int)(GlobalClass.GlobalThreshMax1 / 2);
-					if (GlobalClass.GlobalThreshMax1 < 0)
-					{GlobalClass.GlobalThreshMax1 = 0;}
+					threshMax = (int)(threshMax / 2);
+					if (threshMax < 0)
+					{threshMax = 0;}
 				}
 
-				int threshMax = GlobalClass.GlobalThreshMax1;
 				Block1 += threshMax.ToString("X2");
 				GlobalClass.bDataBlock1[11] = (byte)threshMax;
 
 				// Electrode B Threshold ON - Byte 12
+				int threshOn2 = GlobalClass.GlobalThreshOn2;
 				if (GlobalClass.Transducer == 1) //dual
 				{
-					GlobalClass.GlobalThreshOn2 = (int)(GlobalClass.GlobalThreshOn2 / 2);
-					if (GlobalClass.GlobalThreshOn2 < 0)
-					{GlobalClass.GlobalThreshOn2 = 0;}
+					threshOn2 = (int)(threshOn2 / 2);
+					if (threshOn2 < 0)
+					{threshOn2 = 0;}
 				}
 
-				int threshOn2 = GlobalClass.GlobalThreshOn2;
 				Block1 += threshOn2.ToString("X2");
 				GlobalClass.bDataBlock1[12] = (byte)threshOn2;
 
 				// Electrode B Threshold MAX - Byte 13
+				int threshMax2 = GlobalClass.GlobalThreshMax2;
 				if (GlobalClass.Transducer == 1) //dual
 				{
-					GlobalClass.GlobalThreshMax2 = (int)(GlobalClass.GlobalThreshMax2 / 2);
-					if (GlobalClass.GlobalThreshMax2 < 0)
-					{GlobalClass.GlobalThreshMax2 = 0;}
+					threshMax2 = (int)(threshMax2 / 2);
+					if (threshMax2 < 0)
+					{threshMax2 = 0;}
 				}
 
-				int threshMax2 = GlobalClass.GlobalThreshMax2;
 				Block1 += threshMax2.ToString("X2");
 				GlobalClass.bDataBlock1[13] = (byte)threshMax2;
 

@@ -255,7 +255,7 @@ namespace synoRix {
                 Logs.vLogConnections(s);
                 Logs.vLogConnections(Coms.Instance.seperator);
 
-                GlobalClass.GlobalProgressState = (int)GlobalClass.ProgressState.DEVICE_DISCONNECTED;
+                GlobalClass.GlobalProgressState = GlobalClass.PS_DISCONNECT;
                 // Set before the UI update so that SettingsChanged sees the closed link right
                 // away.
                 GlobalClass.connectionclosed = true;

@@ -1548,8 +1548,8 @@ namespace synoRix {
 			this.cb_LanguageBox.Items.AddRange(new object[] {
 			"English",
 			"French",
-			"Spanish",
 			"German",
+			"Spanish",
 			"Portuguese",
 			"Italian",
 			"Turkish",

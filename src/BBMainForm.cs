@@ -21,7 +21,7 @@ namespace synoRix
 {
     public partial class BBMainForm : Form
     {
-        ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);
+        ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
 
         string sAppPath = Path.GetDirectoryName(Application.ExecutablePath).ToString();
 
@@ -587,15 +587,15 @@ namespace synoRix
         {
             base.WndProc(ref m);
 
-            if (m.Msg == GlobalClass.WM_DEVICECHANGE)
+            if (m.Msg == Coms.WM_DEVICE_CHANGE)
             {
                 switch ((int)m.WParam)
                 {
-                    case GlobalClass.DBT_DEVICEARRIVAL:
+                    case Coms.DBT_DEVICE_ARRIVAL:
                         Usb_DeviceAdded();
                         break;
 
-                    case GlobalClass.DBT_DEVICEREMOVECOMPLETE:
+                    case Coms.DBT_DEVICEREMOVECOMPLETE:
                         Usb_DeviceRemoved();
                         break;
                 }
@@ -663,7 +663,7 @@ namespace synoRix
             {
                 if (Coms.Instance.COMPORTS.Count == 0)
                 {
-                    sNewDevice = Coms.Instance.SearchSteeperDevice();
+                    sNewDevice = Coms.Instance.SearchBeldazoDevice();
 
                     if (String.IsNullOrEmpty(sNewDevice))
                         return;
@@ -777,25 +777,7 @@ namespace synoRix
 
                 vSetDefault();
 
-                // Only transducer types 1 and 2 show the electrode change button and the control
-                // options. Any other value hides them.
-                switch (GlobalClass.Transducer)
-                {
-                    case 1: // LTE
-                        lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_LinearTrans");
-                        btn_ChangeElectrodes.Visible = true;
-                        gb_ControlOptions.Visible = true;
-                        break;
-                    case 2: // FSR
-                        lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_FSR");
-                        btn_ChangeElectrodes.Visible = true;
-                        gb_ControlOptions.Visible = true;
-                        break;
-                    default:
-                        btn_ChangeElectrodes.Visible = false;
-                        gb_ControlOptions.Visible = false;
-                        break; //if transducer_tpye = 0
-                }
+                vShowTransducer();
 
                 if (Coms.Instance.boConnectedToHand)
                 {
@@ -832,6 +814,29 @@ namespace synoRix
             {
                 MessageBox.Show(string.Format(ex + "There seems to be missing language files, cannot proceed.\n\nPlease contact Example Prosthetics Ltd. for support on this issue."), GlobalClass.sErrMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.Close();
+            }
+        }
+
+        private void vShowTransducer()
+        {
+            // Only transducer types 1 and 2 show the electrode change button and the control
+            // options. Any other value hides them.
+            switch (GlobalClass.Transducer)
+            {
+                case 1: // LTE
+                    lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_LinearTrans");
+                    btn_ChangeElectrodes.Visible = true;
+                    gb_ControlOptions.Visible = true;
+                    break;
+                case 2: // FSR
+                    lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_FSR");
+                    btn_ChangeElectrodes.Visible = true;
+                    gb_ControlOptions.Visible = true;
+                    break;
+                default:
+                    btn_ChangeElectrodes.Visible = false;
+                    gb_ControlOptions.Visible = false;
+                    break; //if transducer_tpye = 0
             }
         }
 

@@ -23,7 +23,7 @@ namespace synoRix
         private Label Fw_Rev_Main;
         private Label Hw_Rev_Main;
         private Panel panel1;
-        private ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);
+        private ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
         public string sPrevSerialNo = "";
         public int iFw_Main = -1;
         public int iFw_Fing = -1;

@@ -97,7 +97,7 @@ namespace synoRix
 
         public bool bComsTimer = false;
         public int iNoPkts;
-        private ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);  //load main resource file for localization
+        private ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);  //load main resource file for localization
         System.Windows.Point pntElecEa = new System.Windows.Point(0, 0);  //this point is used to draw electrode lines
         System.Windows.Point pntElecEb = new System.Windows.Point(0, 0);  //this point is used to draw electrode lines        
 

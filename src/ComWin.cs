@@ -23,7 +23,7 @@ namespace synoRix
         public Bitmap bmp_Signal;
         public Graphics gfx_Signal;
 
-        ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);
+        ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
 
         #region RF_COM_STATES
         private const byte LI_NONE = 0;
@@ -414,7 +414,7 @@ namespace synoRix
                 {
                     // Bluetooth updates its status first. The RF path shows 100% for about a
                     // second before the close.
-                    if(Coms.Instance.WirelessInterface == GlobalClass.BT)
+                    if(Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
                         vBTConnected();
                     else
                         vLargeConnected();
@@ -436,7 +436,7 @@ namespace synoRix
                 // views change controls.
                 this.BeginInvoke(new Action(() =>
                 {
-                    if (Coms.Instance.WirelessInterface == GlobalClass.BT)
+                    if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
                     {
                         vShowBTDisconnected();
                     }
@@ -1005,7 +1005,7 @@ namespace synoRix
                 // Both interfaces go to CONNECTED if Coms already holds a hand, else to
                 // DISCONNECTED, ready for the next Connect click.
                 case (BTSM_IDLE):
-                    if (Coms.Instance.WirelessInterface == GlobalClass.BT)
+                    if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
                     {
                         if (Coms.Instance.boConnectedToHand)
                         {
@@ -1038,7 +1038,7 @@ namespace synoRix
                     // Marks that this window began the connection. ComWin_FormClosing then hooks
                     // the main form's events and starts reading the hand.
                     this.newConnection = true;
-                    if (Coms.Instance.WirelessInterface == GlobalClass.BT)
+                    if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
                         vBTConnecting();
                     else
                     {
@@ -1051,7 +1051,7 @@ namespace synoRix
                     // For Bluetooth this IDLE is overwritten: vShowBTDisconnected sets
                     // DISCONNECTED, so the next click connects again.
                     BT_STATE = BTSM_IDLE;
-                    if (Coms.Instance.WirelessInterface == GlobalClass.BT)
+                    if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
                     {
                         vBTDisconnect();
                     }
@@ -1085,7 +1085,7 @@ namespace synoRix
                 for (iNdx = 0; iNdx < Coms.Instance.COMPORTS.Count; iNdx++)// check and fill port check list box
                 {
                     portname = Coms.Instance.COMPORTS[iNdx].FullName; // get the readably port name and it's index
-                    if (Coms.Instance.WirelessInterface == GlobalClass.BT)
+                    if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
                     {
                         if (portname.Contains(GlobalClass.sBluetooth_Name))
                             cb_ComList.Items.Add(portname);
@@ -1122,7 +1122,7 @@ namespace synoRix
                     cb_ComList.SelectedIndex = 0;
                     cb_ComList.Enabled = true;
                     this.btn_DevScan.Enabled = true;
-                    if (Coms.Instance.WirelessInterface ==  GlobalClass.RF)
+                    if (Coms.Instance.WirelessInterface ==  Coms.WI_RF_DONGLE)
                     {
                         // Bluetooth leaves Connect disabled until a scan has found a hand.
                         btn_Connect.Enabled = true;
@@ -1193,7 +1193,7 @@ namespace synoRix
             string title = null;
             string extra="";
 
-            if (Coms.Instance.WirelessInterface == GlobalClass.BT)
+            if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
             {
                 title = LocRM.GetString("COMWIN_InfoTitleBT");
                 extra = LocRM.GetString("COMWIN_InfoBT");
@@ -1239,7 +1239,7 @@ namespace synoRix
 
             // RF shows no signal strength. Returning after the overrides leaves the drawn image as
             // it was.
-            if (Coms.Instance.WirelessInterface == GlobalClass.RF)
+            if (Coms.Instance.WirelessInterface == Coms.WI_RF_DONGLE)
             {
                 return;
             }
@@ -1341,7 +1341,7 @@ namespace synoRix
             else
             {//grow
                 gb_Ports.Visible = true;
-                if (Coms.Instance.WirelessInterface == GlobalClass.RF)
+                if (Coms.Instance.WirelessInterface == Coms.WI_RF_DONGLE)
                 {
                     iValue = Form_Height_Midway;
                     btn_DevScan.Visible = false;
@@ -1439,7 +1439,7 @@ namespace synoRix
             else
             {
                 iTmr_ConnectCnt = 0;
-                if (Coms.Instance.WirelessInterface == GlobalClass.RF)
+                if (Coms.Instance.WirelessInterface == Coms.WI_RF_DONGLE)
                 {
                     if (!Coms.Instance.boConnectedToHand)
                     {

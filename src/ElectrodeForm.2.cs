@@ -395,11 +395,9 @@ namespace synoRix
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_PowerGrip").ToUpper();
                     NXT_ANIM_GRIP_STATE = 1;
                     break;
-                // Trigger and key grips set ANIM_GRIP_STATE rather than NXT_ANIM_GRIP_STATE. The
-                // next state therefore stays at whatever the previous selection left.
                 case 2:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_TriggerGrip").ToUpper();
-                    ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = 1;
                     TRIG_RETRIES = 0;
                     break;
                 case 3:
@@ -416,7 +414,7 @@ namespace synoRix
                     break;
                 case 5:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_KeyGrip").ToUpper();
-                    ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = 1;
                     break;
                 case 6:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_FingerPointGrip").ToUpper();

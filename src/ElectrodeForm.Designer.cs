@@ -1,8 +1,6 @@
 namespace synoRix
 {
     using MELTAZA.Vienna.TellaVik.Common;
-    using HUND2Core;
-    using Manus.HIDCommands;
     using System;
     using System.ComponentModel;
     using System.Drawing;

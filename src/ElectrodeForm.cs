@@ -297,7 +297,6 @@ namespace synoRix
         private Label lbl_ProgTitle;
         private Button btn_Cancel;
         private Timer tmr_ComsTimer;
-        private NewProgressBar pb_ElecRetry;
         private Timer tmr_Init;
         private Button btn_SendHand;
         private Label lbl_Changes;
@@ -309,7 +308,7 @@ namespace synoRix
         private Label lbl_ebon;
         private CheckBox cb_Zoom;
 
-        ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);
+        ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
 
 
         public ElectrodeForm()

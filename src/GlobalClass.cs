@@ -87,6 +87,10 @@ namespace synoRix {
         public const int TD_PROPORTIONAL = 0x03;
         public const int TD_THRESHOLD = 0x04;
 
+        public enum SingleSiteMode { Mode0 = 0, Mode1 = 1, Mode2 = 2, Mode3 = 3 }
+        public enum DualSiteMode { Mode45 = 4, Mode5 = 5 }
+        public enum ErrCodesBB { NO_ERROR = 0, NOT_CONNECTED, EXCEPTION_ERR }
+
         //Electrode State - Signal Analysis State
         public const int ES_NO_CONNECTION = 0x00;
         public const int ES_ANIM_DATA = 0x01;

@@ -45,7 +45,7 @@ namespace synoRix
 			// current UI culture, so the names come back in the new language.
 			Thread.CurrentThread.CurrentCulture = new CultureInfo(country);
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo(country);
-			ResourceManager res = new ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);
+			ResourceManager res = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
 
 			CountryStrings[0] = res.GetString("MAIN_LL_English");
 			CountryStrings[1] = res.GetString("MAIN_LL_French");

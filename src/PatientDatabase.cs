@@ -22,7 +22,7 @@ namespace synoRix
     public class PatientDatabase : System.Windows.Forms.Form
     {
         // Resource Manager for Localized Resources
-        private ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);
+        private ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
 
         private RecordDatabase.PatientRecords pr_Record;
         private XmlDocument XDoc = new XmlDocument();
@@ -266,7 +266,7 @@ namespace synoRix
         {
             try
             {
-                if ((iRecordNum) < 0 && (iRecordNum) > 0)
+                if (iRecordNum <= 0)
                 {
                     // ERROR
                     MessageBox.Show
@@ -321,7 +321,7 @@ namespace synoRix
                 tv_RecordList.Nodes[0].Nodes[iRecordNum - 1].Remove();
 
                 // Remove node from dictionary
-                RecordDatabase.cPatientRec.Remove(iRecordNum);
+                RecordDatabase.cPatientRec.Remove(iRecordNum - 1);
 
                 // Update Number of Record Counter
                 RecordDatabase.iMaxRecordNum = RecordDatabase.iMaxRecordNum - 1;
@@ -559,12 +559,12 @@ namespace synoRix
 
                 // Add Record to TreeView
                 tv_RecordList.Nodes[0].Nodes.Add(RecordDatabase.cPatientRec[i - 1].Name);
-                tv_RecordList.Nodes[0].Nodes[i - 1].Nodes.Add(LocRM.GetString("PATDB_UserSaveInfo") + ":    " + RecordDatabase.cPatientRec[i - 1].Description);
+                tv_RecordList.Nodes[0].Nodes[i - 1].Nodes.Add(LocRM.GetString("PATDB_Description") + ":    " + RecordDatabase.cPatientRec[i - 1].Description);
                 tv_RecordList.Nodes[0].Nodes[i - 1].Nodes.Add(LocRM.GetString("PATDB_Created") + ":        " + RecordDatabase.cPatientRec[i - 1].Date);
                 tv_RecordList.Nodes[0].Expand();
 
                 // Update Label
-                ts_RecordNo.Text = LocRM.GetString("PATDB_UserSaveInfo") + ": 0 / " + RecordDatabase.iMaxRecordNum.ToString();
+                ts_RecordNo.Text = LocRM.GetString("PATDB_Records") + ": 0 / " + RecordDatabase.iMaxRecordNum.ToString();
                 //
                 // Save Record to XML File
                 //

@@ -18,8 +18,9 @@ namespace MELTAZA.Vienna.TellaVik.Common
         {
             TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
             tdes.IV = new byte[8];
-            PasswordDeriveBytes pdb = new PasswordDeriveBytes(password, new byte[0]);
-            tdes.Key = pdb.CryptDeriveKey("RC2", "MD5", 128, new byte[8]);
+            // With an empty salt the "RC2"/"MD5"/128 key that CryptDeriveKey gives is the MD5 hash
+            // of the password's UTF-8 bytes; computed directly so every platform can derive it.
+            tdes.Key = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(password));
             MemoryStream ms = new MemoryStream(plainMessage.Length * 2);
             CryptoStream encStream = new CryptoStream(ms, tdes.CreateEncryptor(), CryptoStreamMode.Write);
             byte[] plainBytes = Encoding.UTF8.GetBytes(plainMessage);
@@ -83,8 +84,9 @@ namespace MELTAZA.Vienna.TellaVik.Common
         {
             TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
             tdes.IV = new byte[8];
-            PasswordDeriveBytes pdb = new PasswordDeriveBytes(password, new byte[0]);
-            tdes.Key = pdb.CryptDeriveKey("RC2", "MD5", 128, new byte[8]);
+            // With an empty salt the "RC2"/"MD5"/128 key that CryptDeriveKey gives is the MD5 hash
+            // of the password's UTF-8 bytes; computed directly so every platform can derive it.
+            tdes.Key = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(password));
             byte[] encryptedBytes = Convert.FromBase64String(encryptedBase64);
             MemoryStream ms = new MemoryStream(encryptedBase64.Length);
             CryptoStream decStream = new CryptoStream(ms, tdes.CreateDecryptor(), CryptoStreamMode.Write);

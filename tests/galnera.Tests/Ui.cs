@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using synoRix;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace galnera.Tests
+{
+    /// <summary>
+    /// Starts the program once, as its start does, on a UI thread of its own, and runs test
+    /// steps on that thread.
+    /// </summary>
+    public static class Ui
+    {
+        static readonly object gate = new object();
+        static bool started;
+
+        public static string DefaultsFile => GlobalClass.dataPath + @"\Bin\DefaultParameters.xml";
+
+        public static BBMainForm Start()
+        {
+            lock (gate)
+            {
+                if (!started)
+                {
+                    // The installer's part: a clear-text DefaultParameters.xml where dataPath points.
+                    Directory.CreateDirectory(GlobalClass.dataPath + @"\Bin");
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultParameters.xml"), DefaultsFile, true);
+                    Thread ui = new Thread(() => typeof(BBMainForm).Assembly.GetType("synoRix.Program")
+                        .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
+                        .Invoke(null, new object[] { new string[0] }));
+                    ui.SetApartmentState(ApartmentState.STA);
+                    ui.IsBackground = true;
+                    ui.Start();
+                    started = true;
+                    // The form is Program.Main's own: nothing here touches Instance before it is shown.
+                    WaitFor(() => Application.OpenForms.Count > 0, 30000);
+                    new Thread(AnswerAccessRightsBoxes) { IsBackground = true }.Start();
+                    // The end of Load registers the window for USB notifications.
+                    FieldInfo handle = typeof(Coms).GetField("notificationHandle", BindingFlags.Instance | BindingFlags.NonPublic);
+                    WaitFor(() => (IntPtr)handle.GetValue(Coms.Instance) != IntPtr.Zero, 30000);
+                    Run(() => { });
+                }
+            }
+            return BBMainForm.Instance;
+        }
+
+        public static void Run(Action action) => BBMainForm.Instance.Invoke(action);
+
+        public static T Run<T>(Func<T> func) => (T)BBMainForm.Instance.Invoke(func);
+
+        public static void WaitFor(Func<bool> condition, int ms = 15000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("condition not met in " + ms + " ms");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The message boxes that are open, with their texts.</summary>
+        public static Form[] Boxes() => Run(() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray());
+
+        public static string BoxText(Form box) => string.Join("\n", box.GetType()
+            .GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+
+        /// <summary>Waits for a message box whose text holds the words, and answers it.</summary>
+        public static string Answer(string words, DialogResult answer, int ms = 15000)
+        {
+            Form box = null;
+            WaitFor(() => (box = Boxes().FirstOrDefault(b => BoxText(b).Contains(words))) != null, ms);
+            string text = BoxText(box);
+            box.BeginInvoke(new Action(() => box.DialogResult = answer));
+            return text;
+        }
+
+        /// <summary>
+        /// Mono has no file access control lists: Logs.SetAllUserAccessRights shows its error box
+        /// each time, and this answers it as a user would.
+        /// </summary>
+        static void AnswerAccessRightsBoxes()
+        {
+            while (true)
+            {
+                try { Answer("reading or writing the file", DialogResult.OK, int.MaxValue); }
+                catch { }
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>A private field of the program's own, such as a control.</summary>
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        public static void Click(object owner, string button) => Run(() => Field<Button>(owner, button).PerformClick());
+    }
+}
