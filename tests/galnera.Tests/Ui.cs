@@ -28,7 +28,9 @@ namespace galnera.Tests
             {
                 if (!started)
                 {
-                    // The installer's part: a clear-text DefaultParameters.xml where dataPath points.
+                    // A data folder of this run's own, and the installer's part: a clear-text
+                    // DefaultParameters.xml where dataPath points.
+                    GlobalClass.dataPath = Path.Combine(Path.GetTempPath(), "galnera-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
                     Directory.CreateDirectory(GlobalClass.dataPath + @"\Bin");
                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultParameters.xml"), DefaultsFile, true);
                     Thread ui = new Thread(() => typeof(BBMainForm).Assembly.GetType("synoRix.Program")
