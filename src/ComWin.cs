@@ -288,9 +288,10 @@ namespace synoRix
 
         private void lb_DevList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            selectedDeviceIdx = lb_DevList.SelectedIndex;
+            // The list shows only the hands heard lately, so the hand is found by its address.
+            selectedDeviceIdx = lb_DevList.SelectedIndex == -1 ? -1 : Coms.Instance.HandConnections.FindIndex(h => lb_DevList.SelectedItem.ToString().Contains(h.sAddress));
             Coms.Instance.DevID = selectedDeviceIdx;
-            if ((lb_DevList.SelectedIndex != -1) && (Coms.Instance.HandConnections.Count > 0))
+            if ((selectedDeviceIdx != -1) && (Coms.Instance.HandConnections.Count > 0))
             {
                 // The "name [address]" text lets tmr_Adv_Tick find the same hand again after it
                 // rebuilds the list.
@@ -488,7 +489,7 @@ namespace synoRix
                 if ((bFound == false) && (e.type >= 0) && (e.type <= 5))
                 {
                     BionicHand h = new BionicHand(e.mac_addr, e.type, e.RSSI);
-                    h.FirstSeen = DateTime.Now.Ticks;
+                    h.FirstSeen = h.LastSeen = DateTime.Now.Ticks;
                     Coms.Instance.HandConnections.Add(h);
                 }
 
@@ -708,8 +709,10 @@ namespace synoRix
                     btn_DevScan.Enabled = false;
                     Coms.Instance.CurDeviceNameAddr = String.Format("{0} - {1}", sDevName, name_addr);
 
-                    Coms.Instance.CurPortName = Coms.Instance.COMPORTS[selectedPortIdx].FullName;
-                    Coms.Instance.ConnectedToPort = Coms.Instance.COMPORTS[selectedPortIdx].PortName;
+                    // The port list shows only this interface's dongles, so the port is found by its name.
+                    ComProperties port = Coms.Instance.COMPORTS.Find(p => p.FullName == cb_ComList.Items[selectedPortIdx].ToString());
+                    Coms.Instance.CurPortName = port.FullName;
+                    Coms.Instance.ConnectedToPort = port.PortName;
 
                     Coms.Instance.bConnect(macAddr);
 
@@ -1534,13 +1537,10 @@ namespace synoRix
                             {
                                 if (lb_DevList.Items[i].ToString().Contains(this.sSelectedDevName))
                                 {
-                                    // SetSelected raises lb_DevList_SelectedIndexChanged, which
-                                    // sets DevID to the list-box index. The assignment two lines
-                                    // down then replaces it with the position in HandConnections.
-                                    // The two indexes differ when a hand earlier in
-                                    // HandConnections is not listed.
+                                    // Both indexes are positions in HandConnections, which can
+                                    // differ from the list-box index when a hand is not listed.
                                     lb_DevList.SetSelected(i, true);
-                                    selectedDeviceIdx = i;
+                                    selectedDeviceIdx = iIndex;
                                     Coms.Instance.DevID = iIndex;
                                     bFound = true;
                                     break;

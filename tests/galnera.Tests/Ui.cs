@@ -33,6 +33,7 @@ namespace galnera.Tests
                     GlobalClass.dataPath = Path.Combine(Path.GetTempPath(), "galnera-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
                     Directory.CreateDirectory(GlobalClass.dataPath + @"\Bin");
                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultParameters.xml"), DefaultsFile, true);
+                    StartHands();
                     Thread ui = new Thread(() => typeof(BBMainForm).Assembly.GetType("synoRix.Program")
                         .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
                         .Invoke(null, new object[] { new string[0] }));
@@ -51,6 +52,25 @@ namespace galnera.Tests
             }
             return BBMainForm.Instance;
         }
+
+        /// <summary>
+        /// The stand-in hands (stubs/hand.sh): an RF dongle's on COM5 and a Bluetooth dongle's on
+        /// COM6 in a folder that becomes the current one, listed for the System.Management
+        /// stand-in. They stop when this process ends and closes their input.
+        /// </summary>
+        static void StartHands()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            string run = GlobalClass.dataPath + "-hands";
+            Directory.CreateDirectory(run);
+            hands = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("bash", $"\"{root}/stubs/hand.sh\" \"{run}\"")
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            Assert.Equal("ready", hands.StandardOutput.ReadLine());
+            Environment.SetEnvironmentVariable("GALNERA_DEVICES", run + "/devices.txt");
+            Directory.SetCurrentDirectory(run);
+        }
+
+        static System.Diagnostics.Process hands;
 
         public static void Run(Action action) => BBMainForm.Instance.Invoke(action);
 
