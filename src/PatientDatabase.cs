@@ -317,8 +317,9 @@ namespace synoRix
                     RecordDatabase.bCurRecDel = true;
                 }
 
-                // Remove node from treeview
-                tv_RecordList.Nodes[0].Nodes[iRecordNum - 1].Remove();
+                // Remove node from treeview: the selected one, as a filtered list does not hold the
+                // record at position iRecordNum - 1 (that threw, so a deleted record stayed listed)
+                tv_RecordList.SelectedNode.Remove();
 
                 // Remove node from dictionary
                 RecordDatabase.cPatientRec.Remove(iRecordNum - 1);

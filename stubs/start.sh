@@ -13,6 +13,8 @@ dotnet build -v q -nologo "$ROOT/src/galnera.csproj" > /dev/null || exit 1
 [ -f "$BIN/libuser32.so" ] || gcc -shared -fPIC -o "$BIN/libuser32.so" "$ROOT/stubs/libuser32.c" || exit 1
 [ -f "$BIN/ptyioctl.so" ] || gcc -shared -fPIC -o "$BIN/ptyioctl.so" "$ROOT/stubs/ptyioctl.c" -ldl || exit 1
 mkdir -p "$DATA" || exit 1
+# Patients.xml and the logs are kept under \bin\, on Windows the same folder as \Bin\.
+[ -e "${DATA%Bin}bin" ] || ln -s Bin "${DATA%Bin}bin" || exit 1
 [ -f "$DATA/DefaultParameters.xml" ] || cp "$ROOT/src/DefaultParameters.xml" "$DATA/" || exit 1
 
 RUN=$(mktemp -d)

@@ -32,6 +32,8 @@ namespace galnera.Tests
                     // DefaultParameters.xml where dataPath points.
                     GlobalClass.dataPath = Path.Combine(Path.GetTempPath(), "galnera-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
                     Directory.CreateDirectory(GlobalClass.dataPath + @"\Bin");
+                    // Patients.xml is kept under \bin\, the same folder on Windows: two under MONO_IOMAP.
+                    symlink("Bin", GlobalClass.dataPath + "/bin");
                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultParameters.xml"), DefaultsFile, true);
                     StartHands();
                     Thread ui = new Thread(() => typeof(BBMainForm).Assembly.GetType("synoRix.Program")
@@ -71,6 +73,9 @@ namespace galnera.Tests
         }
 
         static System.Diagnostics.Process hands;
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int symlink(string target, string link);
 
         public static void Run(Action action) => BBMainForm.Instance.Invoke(action);
 
