@@ -3029,7 +3029,8 @@ namespace synoRix
         }
 
         /// <summary>
-        /// Checks whether the given port can be opened
+        /// Checks whether the given port can be opened. A port that is open is closed for the
+        /// check and opened again afterwards, whatever the result.
         /// </summary>
         /// <returns></returns>
         public bool bCheckIfPortValid( string port_name)
@@ -3064,6 +3065,11 @@ namespace synoRix
             }
             // PORT FOUND!
             DonglePort.Close();
+            if (restore == true)
+            {
+                DonglePort.PortName = temp;
+                DonglePort.Open();
+            }
             return true;
 
         }

@@ -49,6 +49,9 @@ namespace galnera.Tests
                     // The end of Load registers the window for USB notifications.
                     FieldInfo handle = typeof(Coms).GetField("notificationHandle", BindingFlags.Instance | BindingFlags.NonPublic);
                     WaitFor(() => (IntPtr)handle.GetValue(Coms.Instance) != IntPtr.Zero, 30000);
+                    // Mono raises Load while it creates the window's handle, before Invoke knows
+                    // the UI thread: until then Run would run on the calling thread, inside Load.
+                    WaitFor(() => BBMainForm.Instance.InvokeRequired, 30000);
                     Run(() => { });
                 }
             }
