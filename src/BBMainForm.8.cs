@@ -227,6 +227,8 @@ namespace synoRix
                 rb_DualSite.Checked = true;
                 vSetDualSiteComboOptions(mode);
             }
+            // Also selects the fallback mode, which the caller's index switch leaves out.
+            cb_Modes.SelectedIndex = mode < 4 ? mode : mode - 4;
             btn_CoconScreen.Enabled = mode == Mode_5;
             vSetOpenCloseStrategy(mode);
         }

@@ -1177,12 +1177,9 @@ namespace synoRix
                                                 *  Parameter: Serial Number       *
                                                 **********************************/
                                         case (int)ParameterTypes.SerialNumber:
-                                            // Only the first 10 bytes are decoded for the serial
-                                            // number. The model number uses 8 and the hardware
-                                            // revision 4, but the whole 15-byte temp array is
-                                            // decoded for the model number, firmware revision and
-                                            // hardware revision, so trailing zero bytes become
-                                            // part of those strings.
+                                            // Each parameter decodes only its own length: 10 bytes
+                                            // for the serial number and the firmware revision, 8
+                                            // for the model number and 4 for the hardware revision.
                                             Array.Copy(RX_PACKET, 4, temp, 0, 10);
                                             GlobalClass.GlobalSerialNo = string.Format("{0}", Encoding.Default.GetString(temp, 0, 10));
                                             sLogString = Logs.LOG_STRINGS[12];
@@ -1196,7 +1193,7 @@ namespace synoRix
                                                 **********************************/
                                         case (int)ParameterTypes.ModelNumber:
                                             Array.Copy(RX_PACKET, 4, temp, 0, 8);
-                                            GlobalClass.GlobalModelNo = string.Format("{0}", Encoding.Default.GetString(temp));
+                                            GlobalClass.GlobalModelNo = string.Format("{0}", Encoding.Default.GetString(temp, 0, 8));
                                             sLogString = Logs.LOG_STRINGS[13];
                                             GlobalClass.GlobalRxCommand = (byte)ParameterTypes.ModelNumber;
                                             boLogInFile = true;
@@ -1208,7 +1205,7 @@ namespace synoRix
                                                 **********************************/
                                         case (int)ParameterTypes.FirmwareRevision:
                                             Array.Copy(RX_PACKET, 4, temp, 0, 10);
-                                            GlobalClass.GlobalFirmwareRev = string.Format("{0}", Encoding.Default.GetString(temp));
+                                            GlobalClass.GlobalFirmwareRev = string.Format("{0}", Encoding.Default.GetString(temp, 0, 10));
                                             sLogString = Logs.LOG_STRINGS[14];
                                             GlobalClass.GlobalRxCommand = (byte)ParameterTypes.FirmwareRevision;
                                             boLogInFile = true;
@@ -1220,7 +1217,7 @@ namespace synoRix
                                                 **********************************/
                                         case (int)ParameterTypes.HardwareRevision:
                                             Array.Copy(RX_PACKET, 4, temp, 0, 4);
-                                            GlobalClass.GlobalHardwareRev = string.Format("{0}", Encoding.Default.GetString(temp));
+                                            GlobalClass.GlobalHardwareRev = string.Format("{0}", Encoding.Default.GetString(temp, 0, 4));
                                             sLogString = Logs.LOG_STRINGS[15];
                                             GlobalClass.GlobalRxCommand = (byte)ParameterTypes.HardwareRevision;
                                             boLogInFile = true;

@@ -14,7 +14,7 @@ namespace synoRix
             Text = GlobalClass.sProgTitle;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(420, 130);
             Label lbl_Message = new Label { Text = message, Bounds = new Rectangle(12, 12, 396, 64) };
             Button btn_Yes = new Button { Text = yesText, DialogResult = DialogResult.Yes, Bounds = new Rectangle(12, 88, 124, 30) };

@@ -89,8 +89,8 @@ namespace synoRix
 			BBMainFormHand_DisconnectedEventHandler(this, null);
 			Coms.Instance.HandDisconnectedEvent += new Coms.HandDisconnectedEventHandler(BBMainFormHand_DisconnectedEventHandler);
 
-			// The form opens at full height, and only later changes of interface resize it.
-			prev_interface = Coms.Instance.WirelessInterface;
+			// 0 is no interface, so the first tick names the current one and sizes the form for it.
+			prev_interface = 0;
 		}
 
 

@@ -13,7 +13,7 @@ namespace synoRix
     {
         ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
         Label PROGRESS_LblStatus = new Label();
-        ProgressBar pb_Progress = new ProgressBar();
+        ProgressBar pb_Progress = new ProgressBar { Style = ProgressBarStyle.Marquee };
         Button PROGRESS_BtnCancel = new Button();
         Timer tmr_Poll = new Timer();
 
@@ -46,12 +46,7 @@ namespace synoRix
         {
             PROGRESS_LblStatus.Text = String.Format("{0}: {1}", LocRM.GetString("PROGRESS_LblStatus"), state);
             if (state == 16 || state == 36 || state == 60 || state == GlobalClass.PS_DISCONNECT || state == 70 || state == 72)
-            {
-                pb_Progress.Value = 100;
                 Close();
-            }
-            else
-                pb_Progress.Value = Math.Min(100, state);
         }
     }
 }

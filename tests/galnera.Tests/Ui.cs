@@ -131,5 +131,38 @@ namespace galnera.Tests
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
         public static void Click(object owner, string button) => Run(() => Field<Button>(owner, button).PerformClick());
+
+        static int lastInterface = Coms.WI_BT_DONGLE;
+
+        /// <summary>
+        /// Connects to the RF dongle's hand on COM5 as ComWin's Connect does: the port, then a
+        /// keep-alive whose answer is the connection. The hand is not read.
+        /// </summary>
+        public static void ConnectRF()
+        {
+            Run(() =>
+            {
+                lastInterface = Coms.Instance.WirelessInterface;
+                Coms.Instance.WirelessInterface = Coms.WI_RF_DONGLE;
+                Coms.Instance.CurPortName = "COM5";
+                Assert.True(Coms.Instance.vSetPortParameters("COM5"));
+                Coms.Instance.bSend_RF_KeepAlive();
+            });
+            WaitFor(() => Coms.Instance.boConnectedToHand);
+            Run(() => { });
+        }
+
+        /// <summary>Disconnects and closes the port as ComWin's Disconnect and Close do.</summary>
+        public static void Disconnect()
+        {
+            Run(() =>
+            {
+                Coms.Instance.bDisconnect();
+                Coms.Instance.boConnectedToHand = false;
+                Coms.Instance.Close();
+                Coms.Instance.WirelessInterface = lastInterface;
+            });
+            Run(() => { });
+        }
     }
 }
