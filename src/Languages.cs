@@ -45,6 +45,8 @@ namespace synoRix
 			// current UI culture, so the names come back in the new language.
 			Thread.CurrentThread.CurrentCulture = new CultureInfo(country);
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo(country);
+			// Also the default, for code that runs on behalf of the serial and timer threads.
+			CultureInfo.DefaultThreadCurrentUICulture = Thread.CurrentThread.CurrentUICulture;
 			ResourceManager res = new ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
 
 			CountryStrings[0] = res.GetString("MAIN_LL_English");
