@@ -30,18 +30,18 @@ namespace galnera.Tests
                 Assert.True(Ui.Run(() => Logs.bCreateComsLog()));
                 Assert.Equal(GlobalClass.dataPath + @"\bin\logs+\ComsLog\ComsLog_" + DateTime.Now.ToString("yyyy_MM_dd") + ".txt", Logs.sComsLogPath);
 
-                RfLink.Connect();
+                Ui.ConnectRF();
                 Ui.WaitFor(() => Ui.Run(() => Ui.Field<Button>(main, "btn_ReadHand").Enabled));
                 Ui.Click(main, "btn_ReadHand");
                 Ui.WaitFor(() => GlobalClass.bHandRead && Ui.Run(() => Application.OpenForms["ProgressForm"] == null), 30000);
                 serial = Hex(Encoding.ASCII.GetBytes(GlobalClass.GlobalSerialNo));
-                RfLink.Disconnect();
+                Ui.Disconnect();
             }
             finally
             {
                 GlobalClass.bEnableSerialComsLogging = false;
                 if (Coms.Instance.boConnectedToHand)
-                    RfLink.Disconnect();
+                    Ui.Disconnect();
                 // The read took the hand's settings: the defaults again, as the start left them.
                 Ui.Click(main, "btn_RestoreDfts");
                 GlobalClass.connectionclosed = closed;

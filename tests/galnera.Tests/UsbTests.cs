@@ -31,7 +31,7 @@ namespace galnera.Tests
             int wireless = Coms.Instance.WirelessInterface;
             try
             {
-                RfLink.Connect();
+                Ui.ConnectRF();
 
                 // A second RF dongle on COM7, a port that opens: a second name for the Bluetooth
                 // hand's pty, which the program only opens and closes to check it.
@@ -67,7 +67,7 @@ namespace galnera.Tests
                 File.WriteAllText(devices, listed);
                 File.Delete("COM7");
                 if (Coms.Instance.boConnectedToHand)
-                    RfLink.Disconnect();
+                    Ui.Disconnect();
                 Ui.Run(() => { Coms.Instance.COMPORTS.Clear(); Coms.Instance.RegisterUSBDevices(); });
                 GlobalClass.connectionclosed = closed;
                 GlobalClass.settingschanged = changed;
@@ -93,39 +93,6 @@ namespace galnera.Tests
         {
             Ui.Answer(text, DialogResult.OK);
             Ui.WaitFor(() => !Ui.Boxes().Any(b => Ui.BoxText(b).Contains(text)));
-        }
-    }
-
-    /// <summary>The RF link as ComWin's RF path makes and ends it through Coms.</summary>
-    internal static class RfLink
-    {
-        /// <summary>
-        /// Opens the RF dongle's port from the port list and sends a keep-alive, whose reply is
-        /// the connection (ComWin.vLargeConnecting).
-        /// </summary>
-        public static void Connect()
-        {
-            Ui.Run(() =>
-            {
-                Coms.Instance.WirelessInterface = Coms.WI_RF_DONGLE;
-                ComProperties rf = Coms.Instance.COMPORTS.Find(p => p.DeviceType == (int)ComProperties.eDeviceType.RF_Dongle);
-                Coms.Instance.CurPortName = Coms.Instance.ExtractComString(rf.FullName);
-                Assert.True(Coms.Instance.vSetPortParameters(Coms.Instance.CurPortName));
-                Coms.Instance.bSend_RF_KeepAlive();
-            });
-            Ui.WaitFor(() => Coms.Instance.boConnectedToHand);
-            Ui.Run(() => { });
-        }
-
-        /// <summary>As ComWin.vLargeDisconnect, leaving the port open as it does.</summary>
-        public static void Disconnect()
-        {
-            Ui.Run(() =>
-            {
-                Coms.Instance.bDisconnect();
-                Coms.Instance.boConnectedToHand = false;
-            });
-            Ui.Run(() => { });
         }
     }
 }
