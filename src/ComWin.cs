@@ -929,7 +929,8 @@ namespace synoRix
                 this.cb_ComList.Enabled = true;
                 this.btn_DevSelect.Enabled = true;
                 this.btn_Connect.Text = LocRM.GetString("COMWIN_BtnConnect");
-                this.tsl_Status.Text = String.Format("{0}: {1} [{2} {3}]", LocRM.GetString("PROGRESS_LblStatus"), LocRM.GetString("COMWIN_Lbl_Disconnected"), Coms.Instance.COMPORTS.Count.ToString(), LocRM.GetString("COMWIN_PortsAvailable"));
+                // Counts the ports listed for this interface, as vGetSerialPorts does, not every dongle.
+                this.tsl_Status.Text = String.Format("{0}: {1} [{2} {3}]", LocRM.GetString("PROGRESS_LblStatus"), LocRM.GetString("COMWIN_Lbl_Disconnected"), cb_ComList.Items.Count.ToString(), LocRM.GetString("COMWIN_PortsAvailable"));
                     iTmr_ConnectCnt = 0;
                     tsl_ProgBar.Value = 0;
                     this.tsl_Status.AutoSize = false;
