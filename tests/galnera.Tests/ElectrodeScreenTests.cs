@@ -15,11 +15,6 @@ namespace galnera.Tests
     /// </summary>
     public class ElectrodeScreenTests
     {
-        // The stand-in hand's blocks as it starts (stubs/HandStandIn/Program.cs).
-        static readonly byte[] Hand1 = { 4, 0, 1, 17, 1, 10, 1, 100, 100, 0, 60, 179, 60, 179, 1, 1 };
-        static readonly byte[] Hand2 = { 0, 0x03, 0xE8, 0, 0, 100, 0 };
-        static readonly byte[] Hand3 = { 50, 0x01, 0x5E, 50, 50, 0x00, 0x32, 128, 128, 0x00, 0x50 };
-
         static T Get<T>(object owner, string name) => Ui.Run(() => Ui.Field<T>(owner, name));
 
         static object Call(ElectrodeForm form, string method, params object[] args) =>
@@ -101,21 +96,6 @@ namespace galnera.Tests
             Ui.WaitFor(() => !main.readinghand && Get<Button>(main, "btn_SendHand").Enabled, 30000);
         }
 
-        /// <summary>Writes blocks to the hand through Coms' own send.</summary>
-        static void WriteHand(byte[] b1, byte[] b2, byte[] b3)
-        {
-            Ui.Run(() =>
-            {
-                b1.CopyTo(GlobalClass.bDataBlock1, 0);
-                b2.CopyTo(GlobalClass.bDataBlock2, 0);
-                b3.CopyTo(GlobalClass.bDataBlock3, 0);
-                Assert.True(Coms.Instance.bAssembleTxDataBlocks());
-                GlobalClass.CancelTxRxCmd = false;
-                Coms.Instance.vSendHandData();
-            });
-            Ui.WaitFor(() => !GlobalClass.currentlySending && !GlobalClass.bProgressFormOpen, 30000);
-        }
-
         /// <summary>
         /// Closes a screen that a failed step left open (discarding its changes), puts the hand
         /// back as it started when it was written, disconnects and restores the defaults.
@@ -140,7 +120,7 @@ namespace galnera.Tests
                     Ui.WaitFor(() => !Coms.Instance.boAnimationDataIsStreaming);
                 }
                 if (handWritten)
-                    WriteHand(Hand1, Hand2, Hand3);
+                    HandJobTests.WriteHand(HandJobTests.Hand1, HandJobTests.Hand2, HandJobTests.Hand3);
                 Ui.Disconnect();
             }
             Ui.Click(main, "btn_RestoreDfts");

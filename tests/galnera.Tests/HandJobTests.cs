@@ -14,9 +14,9 @@ namespace galnera.Tests
     public class HandJobTests
     {
         // The stand-in hand's blocks as it starts (stubs/HandStandIn/Program.cs).
-        static readonly byte[] Hand1 = { 4, 0, 1, 17, 1, 10, 1, 100, 100, 0, 60, 179, 60, 179, 1, 1 };
-        static readonly byte[] Hand2 = { 0, 0x03, 0xE8, 0, 0, 100, 0 };
-        static readonly byte[] Hand3 = { 50, 0x01, 0x5E, 50, 50, 0x00, 0x32, 128, 128, 0x00, 0x50 };
+        internal static readonly byte[] Hand1 = { 4, 0, 1, 17, 1, 10, 1, 100, 100, 0, 60, 179, 60, 179, 1, 1 };
+        internal static readonly byte[] Hand2 = { 0, 0x03, 0xE8, 0, 0, 100, 0 };
+        internal static readonly byte[] Hand3 = { 50, 0x01, 0x5E, 50, 50, 0x00, 0x32, 128, 128, 0x00, 0x50 };
 
         static T Get<T>(BBMainForm main, string name) => Ui.Run(() => Ui.Field<T>(main, name));
 
@@ -52,7 +52,7 @@ namespace galnera.Tests
         }
 
         /// <summary>Writes blocks to the hand through Coms' own send, as a fixture.</summary>
-        static void WriteHand(byte[] b1, byte[] b2, byte[] b3)
+        internal static void WriteHand(byte[] b1, byte[] b2, byte[] b3)
         {
             Ui.Run(() =>
             {
