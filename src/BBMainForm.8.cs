@@ -141,10 +141,14 @@ namespace synoRix
         {
             if (rb_DualSite.Checked)
                 vSetMode45Defaults(cb_Modes.SelectedIndex == 1 ? Mode_5 : Mode_4);
-            else if (cb_Modes.SelectedIndex == 0)
-                vSetMode0Defaults();
             else
-                vSetMode123Defaults(cb_Modes.SelectedIndex);
+            {
+                btn_CoconScreen.Enabled = false;
+                if (cb_Modes.SelectedIndex == 0)
+                    vSetMode0Defaults();
+                else
+                    vSetMode123Defaults(cb_Modes.SelectedIndex);
+            }
             SettingsChanged();
         }
 

@@ -167,6 +167,10 @@ namespace galnera.Tests
                 Assert.Equal(1, Get<ComboBox>(main, "cb_Modes").SelectedIndex);
                 Assert.True(Checked(main, "rb_OppSecDft_PrecClose") && Checked(main, "rb_OppSecAlt_Trigger"));
                 Assert.False(Checked(main, "cb_Beep") || Checked(main, "cb_Vibrate"));
+                // The co-contraction screen is offered in Mode 5 only.
+                Assert.True(Get<Button>(main, "btn_CoconScreen").Enabled);
+                Ui.Run(() => Ui.Field<RadioButton>(main, "rb_SingleSite").Checked = true);
+                Assert.False(Get<Button>(main, "btn_CoconScreen").Enabled);
             }
             finally
             {
