@@ -487,35 +487,7 @@ namespace synoRix
                         lbl_Myonik.Visible = false;
                         gb_Myonik.Visible = false;
 
-                        // Only transducer types 1 and 2 show the electrode button and the control
-                        // options panel. Any other value hides both.
-                        switch (GlobalClass.Transducer)
-                        {
-                            case 1:
-                                {
-                                    //Indicate linear board is installed
-                                    lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_LinearTrans");
-                                    btn_ChangeElectrodes.Visible = true;
-                                    gb_ControlOptions.Visible = true;
-                                }
-                                break;
-
-                            case 2:
-                                {
-                                    //Indicate FSR board is installed
-                                    lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_FSR");
-                                    btn_ChangeElectrodes.Visible = true;
-                                    gb_ControlOptions.Visible = true;
-                                }
-                                break;
-
-                            default:
-                                {
-                                    btn_ChangeElectrodes.Visible = false;
-                                    gb_ControlOptions.Visible = false;
-                                }
-                                break;
-                        }
+                        vShowTransducer();
                     }
 
                     //Hide "settings changed" indicator
