@@ -215,7 +215,7 @@ namespace synoRix
             string sFileLocation = @"\Bin\DefaultParameters.xml";
 
             string sXDocFileName = string.Format(@"{0}{1}", sBaseFolder, sFileLocation);
-            if (vLoadDefaultParameters(sXDocFileName) == false)
+            if (vLoadDefaultParameters(sXDocFileName) == false && !File.Exists(sXDocFileName))
                 MessageBox.Show(@"The default parameters file cannot be found." + "\n" +
                                     "Please contact Example Prosthetics Ltd. for support.",
                                     GlobalClass.sErrMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

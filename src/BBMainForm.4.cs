@@ -806,22 +806,24 @@ namespace synoRix
 				{
 					string sSaveFile = GlobalClass.sAppPath + Logs.sLogsDir + "TxData.txt";
 					// The file is opened without append, so each transmission overwrites the
-					// previous TxData.txt. An I/O error lands in the catch, which returns false
-					// even though the blocks were already built.
-					System.IO.StreamWriter file = new System.IO.StreamWriter(sSaveFile);
-					file.WriteLine("--------------------------------------------------------");
-					file.WriteLine(string.Format(" Tranmission Data [galnera+ -> Hand] {0} {1}", Logs.sGetTimeAsString(4, 0), Logs.sGetDateAsString(2)));
-					file.WriteLine("--------------------------------------------------------");
-					file.WriteLine(string.Format(" Data Block 1  [{0}]\n", Block1));
-					file.WriteLine(string.Format(" Data Block 2  [{0}]\n", Block2));
-					file.WriteLine(string.Format(" Data Block 3  [{0}]\r\n", Block3));
-					file.WriteLine("----------------\r\n [Data Block 1]\r\n----------------");
-					file.WriteLine(sDataTmp);
-					file.WriteLine("----------------\r\n [Data Block 2]\r\n----------------");
-					file.WriteLine(sDataTmp2);
-					file.WriteLine("----------------\r\n [Data Block 3]\r\n----------------");
-					file.WriteLine(sDataTmp3);
-					file.Close();
+					// previous TxData.txt. An I/O error closes the file and lands in the catch,
+					// which returns false even though the blocks were already built.
+					using (System.IO.StreamWriter file = new System.IO.StreamWriter(sSaveFile))
+					{
+						file.WriteLine("--------------------------------------------------------");
+						file.WriteLine(string.Format(" Tranmission Data [galnera+ -> Hand] {0} {1}", Logs.sGetTimeAsString(4, 0), Logs.sGetDateAsString(2)));
+						file.WriteLine("--------------------------------------------------------");
+						file.WriteLine(string.Format(" Data Block 1  [{0}]\n", Block1));
+						file.WriteLine(string.Format(" Data Block 2  [{0}]\n", Block2));
+						file.WriteLine(string.Format(" Data Block 3  [{0}]\r\n", Block3));
+						file.WriteLine("----------------\r\n [Data Block 1]\r\n----------------");
+						file.WriteLine(sDataTmp);
+						file.WriteLine("----------------\r\n [Data Block 2]\r\n----------------");
+						file.WriteLine(sDataTmp2);
+						file.WriteLine("----------------\r\n [Data Block 3]\r\n----------------");
+						file.WriteLine(sDataTmp3);
+						file.Close();
+					}
 					// Access rights are set after Close so they are applied to the finished file.
 					Logs.SetAllUserAccessRights(sSaveFile);
 				} // end if (Logs.bEnableTxLogFiles)

@@ -877,7 +877,12 @@ namespace synoRix
                         // event cannot be raised before anyone listens for it.
                         Coms.EnableGUIButtonsEvent += new Action(closeForm);
                         if (!bCollectTxData())
+                        {
+                            // Nothing is sent: the next close asks again and no send closes the form.
+                            settingssaved = false;
+                            Coms.EnableGUIButtonsEvent -= new Action(closeForm);
                             return;
+                        }
                         Coms.Instance.vSendHandData();
 
                         lbl_Changes.Visible = false;

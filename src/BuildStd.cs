@@ -209,7 +209,7 @@ namespace synoRix
 
                 string text = tb_Serial_No.Text;
 
-                Regex regex = new Regex(@"[^0-9^A^B^C^D^E^F]");
+                Regex regex = new Regex(@"[^0-9A-F]");
 
                 MatchCollection matches = regex.Matches(tb_Serial_No.Text);
 
@@ -296,7 +296,7 @@ namespace synoRix
 
             string text = tb_confirm_Serial_No.Text;
 
-            Regex regex = new Regex(@"[^0-9^A^B^C^D^E^F]");
+            Regex regex = new Regex(@"[^0-9A-F]");
 
             MatchCollection matches = regex.Matches(tb_confirm_Serial_No.Text);
 

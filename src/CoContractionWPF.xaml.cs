@@ -151,10 +151,10 @@ namespace synoRix
             iVal[2] = iCocon1;
             iVal[3] = iCocon2;
 
-            // A stored CoCo below ON is treated as invalid and replaced with the default of 40.
-            // The ValueChanged clamp then raises it to at least ON.
+            // A stored CoCo below ON is treated as invalid and replaced with the default of 40,
+            // raised to at least ON so that setting ON below keeps the stored value.
             if (iVal[2] < iVal[0])
-                EaCOCON.Value = ciMaxDft;
+                EaCOCON.Value = Math.Max(ciMaxDft, iThreshOn1);
             else EaCOCON.Value = iCocon1;
             // An ON value outside 20–235 is replaced with the default of 27.
             if ((iVal[0] < iOnMin) || (iVal[0] > ciOnMax))
@@ -162,7 +162,7 @@ namespace synoRix
             else EaON.Value = iThreshOn1;
 
             if (iVal[3] < iVal[1])
-                EbCOCON.Value = ciMaxDft;
+                EbCOCON.Value = Math.Max(ciMaxDft, iThreshOn2);
             else EbCOCON.Value = iCocon2;
 
             if ((iVal[1] < iOnMin) || (iVal[1] > ciOnMax))
@@ -827,16 +827,16 @@ namespace synoRix
         }
 
         /// <summary>
-        /// Resets both sweeps to the left edge. Setting the counters to 0 means the next tick draws
-        /// with a step of 1.
+        /// Resets both sweeps to the left edge. The counters go back to their start value of 10,
+        /// so the next tick draws on from x = 10.
         /// </summary>
         private void btn_Clear_Graphs_Click(object sender, RoutedEventArgs e)
         {
             cb_TimerPeriod.SelectionChanged += new SelectionChangedEventHandler(cb_TimerPeriod_SelectionChanged);
             ClearEaSignal();
             ClearEbSignal();
-            numberEa = 0;
-            numberEb = 0;
+            numberEa = 10;
+            numberEb = 10;
             dEa_X = 10;
             dEb_X = 10;
         }
@@ -1138,7 +1138,7 @@ namespace synoRix
                 // Only the shapes tagged "EaLine" are removed, so the ON and CoCo threshold bars
                 // stay in place.
                 ClearEaSignal();
-                numberEa = 0;
+                numberEa = 10;
                 // Resetting dEa_X to 10 makes the next sweep start at the same left offset that
                 // btn_Clear_Graphs_Click uses.
                 dEa_X = 10;
@@ -1154,7 +1154,7 @@ namespace synoRix
             else
             {
                 ClearEbSignal();
-                numberEb = 0;
+                numberEb = 10;
                 dEb_X = 10;
             }        
         }

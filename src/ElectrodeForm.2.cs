@@ -76,6 +76,7 @@ namespace synoRix
                     iYPos = pan_Hand.Size.Height / 2 - iHeight / 2;
                     g.DrawImage(offScreenBmp, iXPos, iYPos, -iImageSize_X, iImageSize_Y );
                 }
+                g.Dispose();
 
             }
             catch

@@ -588,12 +588,12 @@ namespace synoRix
                 if (tb_Ea_MAX.Value <= 40 && tb_Eb_Max.Value <= 40)
                 {
                     cb_Zoom.Enabled = true;
-                    cb_Zoom.Font = new System.Drawing.Font(cb_Zoom.Font, FontStyle.Bold);
+                    if (!cb_Zoom.Font.Bold) cb_Zoom.Font = new System.Drawing.Font(cb_Zoom.Font, FontStyle.Bold);
                 }
                 else
                 {
                     cb_Zoom.Enabled = false;
-                    cb_Zoom.Font = new System.Drawing.Font(cb_Zoom.Font, FontStyle.Regular);
+                    if (cb_Zoom.Font.Bold) cb_Zoom.Font = new System.Drawing.Font(cb_Zoom.Font, FontStyle.Regular);
                 }
 
                 // Slider values are percentages. Dividing by bZoom (40 or 100) stretches the
@@ -636,7 +636,7 @@ namespace synoRix
                 vDrawMaxLevel(iHighOn1, gfx_Elec_A, Color.DarkRed);
                 // The frame is built off screen in bmp_Elec_A and then copied in one step, so the
                 // bars do not flicker while they are redrawn.
-                pan_Elec_A.CreateGraphics().DrawImage(bmp_Elec_A, 0, 0);
+                using (Graphics g = pan_Elec_A.CreateGraphics()) g.DrawImage(bmp_Elec_A, 0, 0);
             }
             catch
             {
@@ -654,12 +654,12 @@ namespace synoRix
                 if (tb_Ea_MAX.Value <= 40 && tb_Eb_Max.Value <= 40)
                 {
                     cb_Zoom.Enabled = true;
-                    cb_Zoom.Font = new System.Drawing.Font(cb_Zoom.Font, FontStyle.Bold);
+                    if (!cb_Zoom.Font.Bold) cb_Zoom.Font = new System.Drawing.Font(cb_Zoom.Font, FontStyle.Bold);
                 }
                 else
                 {
                     cb_Zoom.Enabled = false;
-                    cb_Zoom.Font = new System.Drawing.Font(cb_Zoom.Font, FontStyle.Regular);
+                    if (cb_Zoom.Font.Bold) cb_Zoom.Font = new System.Drawing.Font(cb_Zoom.Font, FontStyle.Regular);
                 }
 
                 float fDisplaySize = (float)tb_Eb_ON.Value / (float)GlobalClass.bZoom * i16PanScrSizeY;
@@ -694,7 +694,7 @@ namespace synoRix
                     vDrawVuMeter(VuMeter_Level_2, gfx_Elec_B, Color.Blue);
                 }
                 vDrawMaxLevel(iHighOn2, gfx_Elec_B, Color.DarkBlue);
-                pan_Elec_B.CreateGraphics().DrawImage(bmp_Elec_B, 0, 0);
+                using (Graphics g = pan_Elec_B.CreateGraphics()) g.DrawImage(bmp_Elec_B, 0, 0);
             }
             catch
             {

@@ -565,7 +565,7 @@ namespace synoRix
                 tv_RecordList.Nodes[0].Expand();
 
                 // Update Label
-                ts_RecordNo.Text = LocRM.GetString("PATDB_Records") + ": 0 / " + RecordDatabase.iMaxRecordNum.ToString();
+                ts_RecordNo.Text = LocRM.GetString("PATDB_Records") + ": 0 / " + i.ToString();
                 //
                 // Save Record to XML File
                 //
@@ -662,6 +662,7 @@ namespace synoRix
             {
                 MessageBox.Show(LocRM.GetString("PATDB_ERR_SaveRecord"), GlobalClass.sErrMsgTitle, 
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
             }
 
             // Update Static Storage

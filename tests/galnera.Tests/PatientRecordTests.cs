@@ -118,6 +118,33 @@ namespace galnera.Tests
             Closed();
         }
 
+        [Fact]
+        public void ASaveThatCannotBeWrittenKeepsTheDialogOpenAndTheCount()
+        {
+            Fresh();
+            Save("Alice Smith", "First");
+            PatientDatabase db = Open("btn_Save");
+            Ui.Run(() => { Ui.Field<TextBox>(db, "tb_Name").Text = "Bob Jones"; Ui.Field<TextBox>(db, "tb_Descrip").Text = "Second"; });
+            // A folder stands where the file is written.
+            File.Delete(PatientsFile);
+            Directory.CreateDirectory(PatientsFile);
+            try
+            {
+                Press(db, "btn_LoadSave");
+                Ui.Answer("Save record", DialogResult.OK);
+                Ui.Answer("An error occurred while saving the record.", DialogResult.OK);
+                Ui.WaitFor(() => !Ui.Boxes().Any());
+                Assert.True(Ui.Run(() => db.Visible));
+                Assert.Equal(1, RecordDatabase.iMaxRecordNum);
+                Ui.Click(db, "btn_Close");
+                Closed();
+            }
+            finally
+            {
+                Directory.Delete(PatientsFile);
+            }
+        }
+
         /// <summary>Starts with no Patients.xml: the dialog's first open creates it.</summary>
         static BBMainForm Fresh()
         {
