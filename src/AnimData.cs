@@ -337,13 +337,13 @@ namespace synoRix
                     try
                     {
                         // Rebuilt on every read, so the setter's value is never returned. Each
-                        // character of BT_MAC_Addr is followed by a colon and the first 17
-                        // characters are kept.
+                        // pair of characters of BT_MAC_Addr is followed by a colon and the first
+                        // 17 characters are kept.
                         _Display_BT_MAC = null;
 
                         for (int i = 0; i < 6; i++)
                         {
-                          _Display_BT_MAC += String.Format("{0}:", BT_MAC_Addr[i].ToString());
+                          _Display_BT_MAC += String.Format("{0}:", BT_MAC_Addr.Substring(i * 2, 2));
                         }
 
                         return _Display_BT_MAC.Substring(0, 17);

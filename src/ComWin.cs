@@ -258,7 +258,7 @@ namespace synoRix
             Settings.Default.Save();
             // After a connection made in this window, the main form's buttons stay disabled until
             // Coms raises EnableGUIButtonsEvent, and the hand data is read once.
-            if (newConnection)
+            if (newConnection && Coms.Instance.boConnectedToHand)
             {
                 BBMainForm.Instance.vDisableAllButtons();
                 Coms.EnableGUIButtonsEvent += BBMainForm.Instance.vEnableAllButtons;
@@ -465,7 +465,10 @@ namespace synoRix
 
             long Time;
             bool bFound = false;
- 
+
+            // Adverts arrive on the serial thread; the list is only used under its lock.
+            lock (Coms.Instance.HandConnections)
+            {
                 foreach (BionicHand h in Coms.Instance.HandConnections)
                 {
                     if (h.Address.SequenceEqual(e.mac_addr))
@@ -492,7 +495,7 @@ namespace synoRix
                     h.FirstSeen = h.LastSeen = DateTime.Now.Ticks;
                     Coms.Instance.HandConnections.Add(h);
                 }
-
+            }
         }
 
         private void Usb_DeviceRemoved()
@@ -726,6 +729,9 @@ namespace synoRix
             }
             catch
             {
+                tmr_Connect.Enabled = false;
+                MessageBox.Show(LocRM.GetString("COMWIN_ERR_Connect"), GlobalClass.sErrMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                vBTDisconnect();
             }
         }
 
@@ -1171,11 +1177,13 @@ namespace synoRix
         {
             try
             {
+                gfx_Activity?.Dispose();
+                bmp_Activity?.Dispose();
                 bmp_Activity = new Bitmap(pan_Activity.Size.Width, pan_Activity.Size.Height);
                 gfx_Activity = Graphics.FromImage(bmp_Activity);
                 gfx_Activity.Clear(Color.White); //Erase the old image first.
                 gfx_Activity.DrawImage(imlst_Activity.Images[iImg], dest_RectPalm, src_RectPalm, GraphicsUnit.Pixel);
-                pan_Activity.CreateGraphics().DrawImage(bmp_Activity, 0, 0);
+                using (Graphics g = pan_Activity.CreateGraphics()) g.DrawImage(bmp_Activity, 0, 0);
             }
             catch
             {
@@ -1290,13 +1298,15 @@ namespace synoRix
 
             try
             {
+                gfx_Signal?.Dispose();
+                bmp_Signal?.Dispose();
                 bmp_Signal = new Bitmap(this.imlst_Signal.Images[0].Size.Width, this.imlst_Signal.Images[0].Size.Height);
                 gfx_Signal = Graphics.FromImage(bmp_Signal);
                 gfx_Signal.Clear(Color.White); //Erase the old image first.
                 gfx_Signal.DrawImage(imlst_Signal.Images[iState], dest_SSImages, src_SSImages, GraphicsUnit.Pixel);
                 // iDestX and iDestY centre the scaled image in pan_Signal. Drawing through
                 // CreateGraphics is not kept, so the next repaint of the panel erases it.
-                pan_Signal.CreateGraphics().DrawImage(bmp_Signal, iDestX, iDestY);
+                using (Graphics g = pan_Signal.CreateGraphics()) g.DrawImage(bmp_Signal, iDestX, iDestY);
             }
             catch
             {
@@ -1501,6 +1511,7 @@ namespace synoRix
 
             try
             {
+                lock (Coms.Instance.HandConnections)
                 foreach (BionicHand h in Coms.Instance.HandConnections)
                 {
                     iIndex++;
@@ -1517,7 +1528,7 @@ namespace synoRix
                     {
                         string sListItem = string.Format("{0} [{1}]", h.DeviceName, h.AddressString());
 
-                        if(selectedDeviceIdx >= 0)
+                        if (sListItem == sSelectedDevName)
                         vDrawSignalStrength(h, RSSI);
 
                         // The list is cleared only when the first listable hand is met. If no hand
@@ -1531,7 +1542,7 @@ namespace synoRix
                         lb_DevList.Items.Add(sListItem);
                         lb_DevList.Enabled = true;
 
-                        if (sSelectedDevName != null)
+                        if (sListItem == sSelectedDevName)
                         {
                             bFound = false;
                             for (i = 0; i < lb_DevList.Items.Count; i++)

@@ -1324,16 +1324,15 @@ namespace synoRix
                             // if one of the commands above was received, then trigger the Read or Write handler
                             if (boLogInFile)
                             {
-                                // Runs on the serial thread, while the timers may call the same
-                                // handler. bWriteLock and bReadLock are checked only by the timer
-                                // path, not here.
+                                // Runs on the serial thread, so the step is only flagged: the timer
+                                // path runs it once bWriteLock or bReadLock allows.
                                 if (bEnableTxTimer) //write event
                                 {
-                                    TransmitEvent!.Invoke();
+                                    bInvokeWrite = true;
                                 }
                                 else if (bEnableRxTimer) //read event
                                 {
-                                    ReceiveEvent!.Invoke();
+                                    bInvokeRead = true;
                                 }
                             }
                             #endregion
@@ -1655,6 +1654,9 @@ namespace synoRix
                                 GlobalClass.GlobalProgressState = 20; // progress state: write serial#
                                 // The result of bSendCommand is ignored. A failed send shows up as
                                 // a missing ACK and is retried by the ACK check.
+                                // The reply of an earlier step is cleared before sending, so only
+                                // this step's own ACK moves the write on.
+                                GlobalClass.GlobalRxCommand = 0;
                                 bSendCommand(GlobalClass.bParam1Pkt, sOperation);
 
                                 iTxState = TS_RX_PARAM_1_ACK;
@@ -1690,6 +1692,7 @@ namespace synoRix
                             if (GlobalClass.NumRetries > 0)
                                 sOperation += String.Format(" (Retry #{0})", GlobalClass.NumRetries.ToString());
                             GlobalClass.GlobalProgressState = 10; // progress state: write block1
+                            GlobalClass.GlobalRxCommand = 0;
                             bSendCommand(GlobalClass.bBlock1, sOperation);
 
                             iTxState = TS_RX_DATABLOCK_1_ACK;
@@ -1719,6 +1722,7 @@ namespace synoRix
                             if (GlobalClass.NumRetries > 0)
                                 sOperation += string.Format(" (Retry #{0})", GlobalClass.NumRetries.ToString());
                             GlobalClass.GlobalProgressState = 11; // progress state: write block2
+                            GlobalClass.GlobalRxCommand = 0;
                             bSendCommand(GlobalClass.bBlock2, sOperation);
 
                             iTxState = TS_RX_DATABLOCK_2_ACK;
@@ -1748,6 +1752,7 @@ namespace synoRix
                             if (GlobalClass.NumRetries > 0)
                                 sOperation += String.Format(" (Retry #{0})", GlobalClass.NumRetries.ToString());
                             GlobalClass.GlobalProgressState = 12; // progress state: write block
+                            GlobalClass.GlobalRxCommand = 0;
                             bSendCommand(GlobalClass.bBlock3, sOperation);
 
                             iTxState = TS_RX_DATABLOCK_3_ACK;
@@ -2299,6 +2304,7 @@ namespace synoRix
             {
                 MessageBox.Show("An Exception has occurred while Reading from Device\n" + excep.Message, 
                     GlobalClass.sErrMsgTitle);
+                bRxDone = true;
             }
 
             if (!bRxDone)
@@ -2679,8 +2685,8 @@ namespace synoRix
             #region WatchQuery
             try
             {
-                ManagementObjectSearcher dongle = new ManagementObjectSearcher(WMINameSpace, WMIQuery);
-                ManagementObjectCollection DeviceCollection = dongle.Get();
+                using ManagementObjectSearcher dongle = new ManagementObjectSearcher(WMINameSpace, WMIQuery);
+                using ManagementObjectCollection DeviceCollection = dongle.Get();
 
                 #region for Each Cariable Under Incoming
                 foreach (ManagementObject device in DeviceCollection)
@@ -2747,12 +2753,12 @@ namespace synoRix
                 string RedRFDongle = (GlobalClass.sRF_Name_RED + " (COM");
                 string BlueRFDongle = (GlobalClass.sRF_Name_BLK + " (COM");
 
-                ManagementObjectSearcher PortSearch = new(WMINameSpace, WMIQuery);
+                using ManagementObjectSearcher PortSearch = new(WMINameSpace, WMIQuery);
 
                 #region PortSearch
                 if (PortSearch != null)
                 {
-                    ManagementObjectCollection DeviceCollection = PortSearch.Get();
+                    using ManagementObjectCollection DeviceCollection = PortSearch.Get();
 
                     foreach (ManagementObject COOL in DeviceCollection)
                     {
@@ -2799,13 +2805,13 @@ namespace synoRix
 
                 #endregion
 
-                ManagementObjectSearcher PortSearch = new(WMINameSpace, WMIQuery);
+                using ManagementObjectSearcher PortSearch = new(WMINameSpace, WMIQuery);
 
 
                 #region PortSearch
                 if (PortSearch != null)
                 {
-                    ManagementObjectCollection DeviceCollection = PortSearch.Get();
+                    using ManagementObjectCollection DeviceCollection = PortSearch.Get();
 
                     foreach (ManagementObject COOL in DeviceCollection)
                     {
@@ -2950,8 +2956,8 @@ namespace synoRix
                     return;
                 #endregion
 
-                ManagementObjectSearcher dongle = new(WMINameSpace, WMIQuery);
-                ManagementObjectCollection DeviceCollection = dongle.Get();
+                using ManagementObjectSearcher dongle = new(WMINameSpace, WMIQuery);
+                using ManagementObjectCollection DeviceCollection = dongle.Get();
 
                 foreach (ManagementObject dev in DeviceCollection)
                 {
@@ -3095,6 +3101,7 @@ namespace synoRix
             // Flags 0 means the recipient is a window handle, so notifications arrive as
             // WM_DEVICECHANGE (0x0219) messages on that window.
             notificationHandle = RegisterDeviceNotification(windowHandle, devBroadcastDeviceInterfaceBuffer, 0);
+            Marshal.FreeHGlobal(devBroadcastDeviceInterfaceBuffer);
         }
         /// <summary>
         /// Unregisters from USB device notifications

@@ -273,7 +273,7 @@ namespace synoRix
 			int Offset = 4;
 			if (option == SHRINK)
 			{
-				lbl_EcepLbl.Text = "Keep Alive:";
+				lbl_EcepLbl.Text = "Parse Errors:";
 				for (int i = this.Height; i > Form_Height_Midway; i -= 5)
 				{
 					this.Size = new Size(Width, i);

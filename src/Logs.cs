@@ -113,7 +113,7 @@ namespace synoRix
             sCom + "Received Status Command - Connected to device",                                // 35
             sCom + "Received Status Command - Disconnecting from device",                          // 36
             sCom + "Received Status Command - Disconnected, now in re-connect state",              // 37
-            sCom + "Receive RF Keep Alive",                                                        // 38
+            sCom + "Received Status Command - Connection error, dropped out",                      // 38
             sCom + "Transmission error while attempting to transmit command ",                     // 39
             sCom + "Transmit RF Keep Alive",                                                       // 40
             sCom + "Receive RF Keep Alive"                                                         // 41

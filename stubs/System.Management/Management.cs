@@ -10,7 +10,7 @@ using System.IO;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : System.ComponentModel.Component
     {
         public ManagementObjectSearcher(string scope, string queryString)
         {
@@ -33,7 +33,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> devices;
 
@@ -50,6 +50,10 @@ namespace System.Management
         IEnumerator IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
 
         public class ManagementObjectEnumerator : IEnumerator, IDisposable

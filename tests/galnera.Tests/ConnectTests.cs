@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using synoRix;
 using Xunit;
@@ -94,6 +96,86 @@ namespace galnera.Tests
             {
                 Coms.Instance.HandAdvertisingEvent -= adverts;
                 Coms.Instance.HandConnectedEvent -= connected;
+            }
+        }
+
+        /// <summary>
+        /// A second hand's adverts, written to the Bluetooth dongle's end of the port, list it after
+        /// the stand-in hand: the hand the user picks keeps its index and its signal display.
+        /// </summary>
+        [Fact]
+        public void BluetoothScanKeepsThePickedHandWhenAnotherHandIsListedAfterIt()
+        {
+            BBMainForm main = Ui.Start();
+            ComWin win = OpenComWin(main);
+            UseInterface(win, "rb_BT_Dongle");
+            Ui.Click(win, "btn_DevScan");
+            ListBox list = Ui.Field<ListBox>(win, "lb_DevList");
+            Ui.WaitFor(() => Ui.Run(() => list.Items.Cast<object>().Any(i => i.ToString().Contains("02:00:00:12:34:56"))));
+
+            byte[] advert = { 0x25, 0x09, 0x52, 0x02, 0x00, 0x00, 0xAB, 0xCD, 0xEF, 1, 80, 0 };
+            advert[11] = (byte)advert.Skip(1).Take(10).Sum(b => b);
+            bool advertising = true;
+            Thread other = new Thread(() =>
+            {
+                using (FileStream port = new FileStream("COM6.hand", FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+                    while (advertising)
+                    {
+                        port.Write(advert, 0, advert.Length);
+                        port.Flush();
+                        Thread.Sleep(100);
+                    }
+            });
+            other.Start();
+            try
+            {
+                Ui.WaitFor(() => Ui.Run(() => list.Items.Count == 2));
+                Ui.Run(() => list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("02:00:00:12:34:56")));
+                // Some advert ticks, each listing the second hand after the picked one.
+                Thread.Sleep(2000);
+                Assert.Equal(Ui.Run(() => Coms.Instance.HandConnections.FindIndex(h => h.sAddress == "02:00:00:12:34:56")), Coms.Instance.DevID);
+                Assert.Equal("[02:00:00:12:34:56]", Ui.Run(() => Ui.Field<Label>(win, "lbl_DevAddr").Text));
+            }
+            finally
+            {
+                advertising = false;
+                other.Join();
+            }
+        }
+
+        /// <summary>
+        /// A listed dongle pulled out before Connect, so that its port does not open: Connect says
+        /// so, and closing the window afterwards starts no read of a hand.
+        /// </summary>
+        [Fact]
+        public void RfPortThatDoesNotOpenStartsNoReadWhenTheWindowCloses()
+        {
+            BBMainForm main = Ui.Start();
+            string devices = Environment.GetEnvironmentVariable("GALNERA_DEVICES");
+            string listed = File.ReadAllText(devices);
+            string missing = listed.Split('\n')[0].Split('\t')[0].Replace("(COM5)", "(COM9)");
+            try
+            {
+                // Listed while it opens: a second name for the Bluetooth hand's pty, as in UsbTests.
+                System.Diagnostics.Process.Start("bash", "-c 'ln -sf \"$(readlink COM6)\" COM9'").WaitForExit();
+                File.AppendAllText(devices, missing + "\tOK\n");
+                Ui.Run(() => { Coms.Instance.COMPORTS.Clear(); Coms.Instance.RegisterUSBDevices(); });
+                ComWin win = OpenComWin(main);
+                UseInterface(win, "rb_RF_Dongle");
+                Ui.Run(() => Ui.Field<ComboBox>(win, "cb_ComList").SelectedItem = missing);
+                File.Delete("COM9");
+                win.BeginInvoke(new Action(() => Ui.Field<Button>(win, "btn_Connect").PerformClick()));
+                Ui.Answer("Cannot open Port 'COM9'", DialogResult.OK);
+                Ui.WaitFor(() => !Ui.Boxes().Any());
+                Ui.Click(win, "btn_Exit");
+                Ui.WaitFor(() => Ui.Run(() => Application.OpenForms["ComWin"] == null));
+                Assert.False(main.readinghand);
+            }
+            finally
+            {
+                File.Delete("COM9");
+                File.WriteAllText(devices, listed);
+                Ui.Run(() => { Coms.Instance.COMPORTS.Clear(); Coms.Instance.RegisterUSBDevices(); });
             }
         }
 

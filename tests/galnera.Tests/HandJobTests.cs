@@ -51,8 +51,11 @@ namespace galnera.Tests
             Assert.Equal(16, GlobalClass.GlobalProgressState);
         }
 
-        /// <summary>Writes blocks to the hand through Coms' own send, as a fixture.</summary>
-        internal static void WriteHand(byte[] b1, byte[] b2, byte[] b3)
+        /// <summary>
+        /// Writes blocks to the hand through Coms' own send, as a fixture; <paramref name="lost"/>
+        /// may change the assembled packets before they go out.
+        /// </summary>
+        internal static void WriteHand(byte[] b1, byte[] b2, byte[] b3, Action lost = null, int endState = 16)
         {
             Ui.Run(() =>
             {
@@ -60,11 +63,12 @@ namespace galnera.Tests
                 b2.CopyTo(GlobalClass.bDataBlock2, 0);
                 b3.CopyTo(GlobalClass.bDataBlock3, 0);
                 Assert.True(Coms.Instance.bAssembleTxDataBlocks());
+                lost?.Invoke();
                 GlobalClass.CancelTxRxCmd = false;
                 Coms.Instance.vSendHandData();
             });
             Ui.WaitFor(() => !GlobalClass.currentlySending && !GlobalClass.bProgressFormOpen, 30000);
-            Assert.Equal(16, GlobalClass.GlobalProgressState);
+            Assert.Equal(endState, GlobalClass.GlobalProgressState);
         }
 
         /// <summary>Closes what a failed test left open, so that later tests do not wait behind it.</summary>
@@ -250,6 +254,20 @@ namespace galnera.Tests
                 Assert.True(ChangeMarks(main) && GlobalClass.settingschanged);
                 Assert.True(Coms.Instance.boConnectedToHand);
 
+                // Send and exit whose data cannot be collected (the -log start's TxData.txt held
+                // open by another program) sends nothing: the window stays and the next close asks.
+                GlobalClass.sAppPath = GlobalClass.dataPath;
+                System.IO.Directory.CreateDirectory(GlobalClass.sAppPath + Logs.sLogsDir);
+                using (new System.IO.FileStream(GlobalClass.sAppPath + Logs.sLogsDir + "TxData.txt", System.IO.FileMode.OpenOrCreate,
+                    System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
+                {
+                    Logs.bEnableTxLogFiles = true;
+                    Assert.True(answer(DialogResult.Yes));
+                }
+                Assert.False((bool)saved.GetValue(main));
+                Assert.DoesNotContain("closeForm", Ui.Run(() => ((Action)buttonsEvent.GetValue(null))?.GetInvocationList().Select(h => h.Method.Name).ToArray() ?? new string[0]));
+                Assert.True(ChangeMarks(main) && !GlobalClass.currentlySending);
+
                 Assert.True(answer(DialogResult.Yes));
                 Assert.True((bool)saved.GetValue(main));
                 // The send has only begun: its end would raise closeForm.
@@ -271,6 +289,7 @@ namespace galnera.Tests
             finally
             {
                 Ui.Run(() => main.FormClosing -= count);
+                Logs.bEnableTxLogFiles = false;
                 saved.SetValue(main, false);
                 Reset(main, true);
             }
@@ -331,6 +350,41 @@ namespace galnera.Tests
                     Send(main, "btn_SendHand");
                 }
                 GlobalClass.bAlterSerialNum = false;
+                Reset(main, false);
+            }
+        }
+
+        /// <summary>
+        /// A block that the hand does not acknowledge (it drops a packet whose checksum is off)
+        /// ends the send as no reply, not as written on the ACK of the block before. Over
+        /// Bluetooth no keep-alive reply comes in between.
+        /// </summary>
+        [Fact]
+        public void ABlockTheHandDoesNotAcknowledgeEndsTheSendAsNoReply()
+        {
+            BBMainForm main = Ui.Start();
+            int wireless = Coms.Instance.WirelessInterface;
+            byte[] advertised = null;
+            Coms.HandAdvertisingEventHandler adverts = (s, e) => advertised = e.mac_addr;
+            Coms.Instance.HandAdvertisingEvent += adverts;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Coms.Instance.WirelessInterface = Coms.WI_BT_DONGLE;
+                    Assert.True(Coms.Instance.vSetPortParameters("COM6") && Coms.Instance.bScan());
+                });
+                Ui.WaitFor(() => advertised != null);
+                Ui.Run(() => Assert.True(Coms.Instance.bStopScan() && Coms.Instance.bConnect(advertised)));
+                Ui.WaitFor(() => Coms.Instance.boConnectedToHand);
+
+                WriteHand(Hand1, Hand2, Hand3, () => GlobalClass.bBlock2[10]++, 60);
+            }
+            finally
+            {
+                Coms.Instance.HandAdvertisingEvent -= adverts;
+                Ui.Disconnect();
+                Coms.Instance.WirelessInterface = wireless;
                 Reset(main, false);
             }
         }
