@@ -9,7 +9,7 @@ DATA="/usr/share/Otto Caldedex/Galnera+/Bin"    # GlobalClass.dataPath + \Bin un
 
 [ -n "$DISPLAY" ] || { echo "No X display: set DISPLAY or run under xvfb-run -a." >&2; exit 1; }
 dotnet build -v q -nologo "$ROOT/src/galnera.csproj" > /dev/null || exit 1
-[ -f "$BIN/System.Management.dll" ] || dotnet build "$ROOT/stubs/System.Management/System.Management.csproj" -o "$BIN" || exit 1
+dotnet build -v q -nologo "$ROOT/stubs/System.Management/System.Management.csproj" -o "$BIN" > /dev/null || exit 1
 [ -f "$BIN/libuser32.so" ] || gcc -shared -fPIC -o "$BIN/libuser32.so" "$ROOT/stubs/libuser32.c" || exit 1
 [ -f "$BIN/ptyioctl.so" ] || gcc -shared -fPIC -o "$BIN/ptyioctl.so" "$ROOT/stubs/ptyioctl.c" -ldl || exit 1
 mkdir -p "$DATA" || exit 1
