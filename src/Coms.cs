@@ -642,30 +642,38 @@ namespace synoRix
         private void Read_Timer_Tick(object source, ElapsedEventArgs e)
         {
             // bReadLock keeps the 50 ms poll from re-entering vReadHandData while a previous step
-            // is still running on another timer thread.
-            if (bInvokeRead && (!bReadLock))
+            // is still running on another timer thread. It is taken here, under a lock and before
+            // the pause, so that a second poll cannot pass the check meanwhile.
+            lock (Read_Timer)
             {
+                if (!bInvokeRead || bReadLock)
+                    return;
                 bInvokeRead = false;
-                // A short pause before the next step gives any reply bytes still arriving time to
-                // be parsed first.
-                Thread.Sleep(100);
-
-                // call delegate event vReadHandData from main GUI
-                ReceiveEvent!.Invoke();
+                bReadLock = true;
             }
+            // A short pause before the next step gives any reply bytes still arriving time to
+            // be parsed first.
+            Thread.Sleep(100);
+
+            // call delegate event vReadHandData from main GUI
+            ReceiveEvent!.Invoke();
         }
 
         // invoke write
         private void Write_Timer_Tick(object source, ElapsedEventArgs e)
         {
-            if (bInvokeWrite && (!bWriteLock))
+            // Taken as in Read_Timer_Tick.
+            lock (Write_Timer)
             {
+                if (!bInvokeWrite || bWriteLock)
+                    return;
                 bInvokeWrite = false;
-                Thread.Sleep(100);
-
-                // call delegate event vSendHandData from main GUI
-                TransmitEvent!.Invoke();
+                bWriteLock = true;
             }
+            Thread.Sleep(100);
+
+            // call delegate event vSendHandData from main GUI
+            TransmitEvent!.Invoke();
         }
 
         /************************************
@@ -1823,8 +1831,10 @@ namespace synoRix
                 return;
             }
 
-            // Write_Timer is left enabled here. Its polls do nothing while bInvokeWrite is false.
+            // Write_Timer is left enabled here. Its polls do nothing while bInvokeWrite is false,
+            // so a flag raised by a late reply before the end is dropped.
             bEnableTxTimer = false;
+            bInvokeWrite = false;
             iTxState = 0; // TS_START;
             Write_Timer.Enabled = true;
             GlobalClass.currentlySending = false;

@@ -213,6 +213,7 @@ namespace synoRix
 
 				bool boFound = false;
 				// Only the first connected hand in the list is shown.
+				lock (Coms.Instance.HandConnections)
 				foreach (BionicHand y in Coms.Instance.HandConnections)
 				{
 					if (y.Connected == true)

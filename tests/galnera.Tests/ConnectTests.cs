@@ -207,6 +207,10 @@ namespace galnera.Tests
         /// <summary>Picks the dongle's interface and confirms it, which lists its ports.</summary>
         static void UseInterface(ComWin win, string radio)
         {
+            // The other one first: tests that set Coms' interface directly (Ui.ConnectRF,
+            // Dispose) leave the window's saved one apart from it, and clicking a radio that is
+            // already checked tells Coms nothing.
+            Ui.Run(() => Ui.Field<RadioButton>(win, radio == "rb_BT_Dongle" ? "rb_RF_Dongle" : "rb_BT_Dongle").PerformClick());
             Ui.Run(() => Ui.Field<RadioButton>(win, radio).PerformClick());
             Ui.Click(win, "btn_DevSelect");
             Assert.True(Ui.Run(() => Ui.Field<ComboBox>(win, "cb_ComList").Items.Count) > 0);
