@@ -69,19 +69,12 @@ namespace galnera.Tests
         public void BluetoothConnectToAnotherAddressIsRefused()
         {
             Ui.Start();
-            byte[] advertised = null;
             int connects = 0;
-            Coms.HandAdvertisingEventHandler adverts = (s, e) => advertised = e.mac_addr;
             Coms.HandConnectedEventHandler connected = (s, e) => connects++;
-            Coms.Instance.HandAdvertisingEvent += adverts;
             Coms.Instance.HandConnectedEvent += connected;
             try
             {
-                Coms.Instance.WirelessInterface = Coms.WI_BT_DONGLE;
-                Assert.True(Coms.Instance.vSetPortParameters("COM6"));
-                Assert.True(Coms.Instance.bScan());
-                Ui.WaitFor(() => advertised != null);
-                Assert.True(Coms.Instance.bStopScan());
+                byte[] advertised = Ui.ScanBT();
 
                 // The dongle answers a connect to an address that no hand advertises with status
                 // 05 (error): no connection.
@@ -94,7 +87,6 @@ namespace galnera.Tests
             }
             finally
             {
-                Coms.Instance.HandAdvertisingEvent -= adverts;
                 Coms.Instance.HandConnectedEvent -= connected;
             }
         }

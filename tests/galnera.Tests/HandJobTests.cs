@@ -363,28 +363,17 @@ namespace galnera.Tests
         public void ABlockTheHandDoesNotAcknowledgeEndsTheSendAsNoReply()
         {
             BBMainForm main = Ui.Start();
-            int wireless = Coms.Instance.WirelessInterface;
-            byte[] advertised = null;
-            Coms.HandAdvertisingEventHandler adverts = (s, e) => advertised = e.mac_addr;
-            Coms.Instance.HandAdvertisingEvent += adverts;
             try
             {
-                Ui.Run(() =>
-                {
-                    Coms.Instance.WirelessInterface = Coms.WI_BT_DONGLE;
-                    Assert.True(Coms.Instance.vSetPortParameters("COM6") && Coms.Instance.bScan());
-                });
-                Ui.WaitFor(() => advertised != null);
-                Ui.Run(() => Assert.True(Coms.Instance.bStopScan() && Coms.Instance.bConnect(advertised)));
+                byte[] advertised = Ui.ScanBT();
+                Ui.Run(() => Assert.True(Coms.Instance.bConnect(advertised)));
                 Ui.WaitFor(() => Coms.Instance.boConnectedToHand);
 
                 WriteHand(Hand1, Hand2, Hand3, () => GlobalClass.bBlock2[10]++, 60);
             }
             finally
             {
-                Coms.Instance.HandAdvertisingEvent -= adverts;
                 Ui.Disconnect();
-                Coms.Instance.WirelessInterface = wireless;
                 Reset(main, false);
             }
         }

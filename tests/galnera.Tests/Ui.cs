@@ -152,6 +152,33 @@ namespace galnera.Tests
             Run(() => { });
         }
 
+        /// <summary>
+        /// Scans with the Bluetooth dongle on COM6 as ComWin's Scan does, until the stand-in hand
+        /// advertises, and stops the scan; returns the advertised address. Nothing is connected.
+        /// </summary>
+        public static byte[] ScanBT()
+        {
+            byte[] advertised = null;
+            Coms.HandAdvertisingEventHandler adverts = (s, e) => advertised = e.mac_addr;
+            Coms.Instance.HandAdvertisingEvent += adverts;
+            try
+            {
+                Run(() =>
+                {
+                    lastInterface = Coms.Instance.WirelessInterface;
+                    Coms.Instance.WirelessInterface = Coms.WI_BT_DONGLE;
+                    Assert.True(Coms.Instance.vSetPortParameters("COM6") && Coms.Instance.bScan());
+                });
+                WaitFor(() => advertised != null);
+                Run(() => Assert.True(Coms.Instance.bStopScan()));
+                return advertised;
+            }
+            finally
+            {
+                Coms.Instance.HandAdvertisingEvent -= adverts;
+            }
+        }
+
         /// <summary>Disconnects and closes the port as ComWin's Disconnect and Close do.</summary>
         public static void Disconnect()
         {
