@@ -25,7 +25,7 @@ namespace HandStandIn
         private static readonly string firmware = "0000300012";
         private static readonly string hardware = "0203";
         // Block 1: mode 4, electrodes A threshold, grips 1/17/1/10, current 1, speeds 100/100,
-        // feedback 0, thresholds 60/179/60/179, beep, vibrate (BBMainForm.3.cs bUpdateControlsBlock1).
+        // feedback 0, thresholds 60/179/60/179, beep, vibrate (BBMainForm.UpdateControls.cs bUpdateControlsBlock1).
         private static byte[] block1 = { 4, 0, 1, 17, 1, 10, 1, 100, 100, 0, 60, 179, 60, 179, 1, 1 };
         // Block 2: switch-back 0, switch limit 1000, auto-grip off, signal 0, threshold 100, flags 0.
         private static byte[] block2 = { 0, 0x03, 0xE8, 0, 0, 100, 0 };
