@@ -338,8 +338,7 @@ namespace synoRix
         private const int TS_TX_DATABLOCK_3 = 7;
         private const int TS_RX_DATABLOCK_3_ACK = 8;
         /// <summary>
-        /// Terminal states use the values 30–32 so they are clear of the step states. vSendHandData
-        /// writes 32 as a literal, so it must stay equal to TS_TX_NO_REPLY.
+        /// Terminal states use the values 30–32 so they are clear of the step states.
         /// </summary>
         private const int TS_TX_DONE = 30;
         private const int TS_TX_ERROR = 31;
@@ -369,8 +368,7 @@ namespace synoRix
         private const int RS_RX_CHECK_DEFAULT = 18;
         private const int RS_UPDATE_GUI_CONTROLS = 19;
         /// <summary>
-        /// Terminal states for the read sequence. The code also resets using the literal 0 for
-        /// RS_START.
+        /// Terminal states for the read sequence.
         /// </summary>
         private const int RS_DONE = 30;
         private const int RS_ERROR = 31;
@@ -879,7 +877,7 @@ namespace synoRix
                     case PS_DATA_LEN:
                         DATA_LEN = ch;
                         RX_PACKET[PKT_COUNT++] = ch;
-                        CALC_CHECKSUM += (byte)ch;
+                        CALC_CHECKSUM += ch;
                         DATA_COUNT = 0;
                         PARSE_STATE = PS_DATA;
                         // A length over 17 cannot fit in RX_PACKET, so the packet is dropped and
@@ -892,7 +890,7 @@ namespace synoRix
                     // state, because the count is only tested after the increment.
                     case PS_DATA:
                         RX_PACKET[PKT_COUNT++] = ch;
-                        CALC_CHECKSUM += (byte)ch;
+                        CALC_CHECKSUM += ch;
                         DATA_COUNT++;
                         if (DATA_COUNT >= DATA_LEN)
                         {
@@ -931,7 +929,7 @@ namespace synoRix
                                     *  COMMAND: ( 25 ) 04 ( 44 ) ( ) *
                                     **********************************/
                                 case CMD_DISCONNECT:
-                                    sLogString = Logs.LOG_STRINGS[22];
+                                    sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_DISCONNECT_CMD];
                                     break;
                                 #endregion
 
@@ -960,7 +958,7 @@ namespace synoRix
                                             **********************************/
                                         case 0:
                                             boConnectedToHand = false;
-                                            sLogString = Logs.LOG_STRINGS[32];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_STATUS_IDLE];
                                             break;
 
                                         /**********************************
@@ -969,7 +967,7 @@ namespace synoRix
                                             **********************************/
                                         case 1:
                                             boConnectedToHand = false;
-                                            sLogString = Logs.LOG_STRINGS[33];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_STATUS_SCANNING];
                                             HandDisconnectedEvent?.Invoke(this, new HandDisconnectedEventArgs());
                                             break;
 
@@ -978,7 +976,7 @@ namespace synoRix
                                             *  COMMAND: ( 25 ) 03 ( 53 ) (02) ( ) *
                                             **********************************/
                                         case 2:
-                                            sLogString = Logs.LOG_STRINGS[34];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_STATUS_CONNECTING];
                                             break;
 
                                         /********************************
@@ -987,7 +985,7 @@ namespace synoRix
                                             ********************************/
                                         case 3:
                                             boConnectedToHand = true;
-                                            sLogString = Logs.LOG_STRINGS[35];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_STATUS_CONNECTED];
                                             HandConnectedEvent?.Invoke(this, new HandConnectedEventArgs());
                                             break;
 
@@ -996,7 +994,7 @@ namespace synoRix
                                             *  COMMAND: ( 25 ) 03 ( 53) (04) ( ) *
                                             **********************************/
                                         case 4:
-                                            sLogString = Logs.LOG_STRINGS[36];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_STATUS_DISCONNECTING];
                                             break;
 
                                         /*********************************
@@ -1004,7 +1002,7 @@ namespace synoRix
                                             *  COMMAND: ( 25 ) 03 ( 53) (05)( ) *
                                             *********************************/
                                         case 5:
-                                            sLogString = Logs.LOG_STRINGS[38];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_STATUS_DROP_OUT];
                                             break;
 
                                         /*********************************
@@ -1013,7 +1011,7 @@ namespace synoRix
                                             *********************************/
                                         case 6:
                                             boConnectedToHand = false;
-                                            sLogString = Logs.LOG_STRINGS[37];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_STATUS_RECONNECTING];
                                             HandDisconnectedEvent?.Invoke(this, new HandDisconnectedEventArgs());
                                             break;
 
@@ -1048,7 +1046,7 @@ namespace synoRix
                                 case CMD_KEEP_ALIVE:
                                     GlobalClass.GlobalRxCommand = CMD_KEEP_ALIVE;
                                     vCheckKeepAlive();
-                                    sLogString = Logs.LOG_STRINGS[41];
+                                    sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_KEEP_ALIVE];
                                     boDontUpdateLog = true;
                                     break;
                                 #endregion
@@ -1081,7 +1079,7 @@ namespace synoRix
                                             break;
                                     }
 
-                                    sLogString = Logs.LOG_STRINGS[17];
+                                    sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_ACKNOWLEDGE];
                                     boLogInFile = true;
                                     break;
                                 #endregion
@@ -1093,7 +1091,7 @@ namespace synoRix
                                 **********************************/
                                 case CMD_NO_ACKN:
                                     GlobalClass.GlobalRxCommand = CMD_NO_ACKN;
-                                    sLogString = Logs.LOG_STRINGS[18];
+                                    sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_NO_ACKNOWLEDGE];
                                     boLogInFile = true;
                                     break;
                                 #endregion
@@ -1121,7 +1119,7 @@ namespace synoRix
                                             boAnimationDataIsStreaming = true;
                                             AnimationRxData_Event?.Invoke(); //Receive raw animation data
 
-                                            GlobalClass.ElectrodeState = 1;
+                                            GlobalClass.ElectrodeState = GlobalClass.ES_ANIM_DATA;
                                         }
                                     }
 
@@ -1143,7 +1141,7 @@ namespace synoRix
                                         GlobalClass.GlobalRxCommand = CMD_RX_ELEC_DATA;
                                         // Transducer 1 values are scaled by 4 and then wrapped to
                                         // a byte, for example 70 * 4 = 280 becomes 24.
-                                        if (GlobalClass.Transducer == 1)
+                                        if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)
                                         {
                                             AnimData.ElecEa = (byte)(RX_PACKET[3] * 4);
                                             AnimData.ElecEb = (byte)(RX_PACKET[4] * 4);
@@ -1156,7 +1154,7 @@ namespace synoRix
 
                                         boElectrodeDataIsStreaming = true;
                                         ElectrodeRxData_Event?.Invoke(); //Receive Raw EMG
-                                        GlobalClass.ElectrodeState = 2;
+                                        GlobalClass.ElectrodeState = GlobalClass.ES_ELECTRODES_ONLY;
                                     }
                                     break;
                                 #endregion
@@ -1190,7 +1188,7 @@ namespace synoRix
                                             // for the model number and 4 for the hardware revision.
                                             Array.Copy(RX_PACKET, 4, temp, 0, 10);
                                             GlobalClass.GlobalSerialNo = string.Format("{0}", Encoding.Default.GetString(temp, 0, 10));
-                                            sLogString = Logs.LOG_STRINGS[12];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_READ_PARAM1];
                                             GlobalClass.GlobalRxCommand = (byte)ParameterTypes.SerialNumber;
                                             boLogInFile = true;
                                             break;
@@ -1202,7 +1200,7 @@ namespace synoRix
                                         case (int)ParameterTypes.ModelNumber:
                                             Array.Copy(RX_PACKET, 4, temp, 0, 8);
                                             GlobalClass.GlobalModelNo = string.Format("{0}", Encoding.Default.GetString(temp, 0, 8));
-                                            sLogString = Logs.LOG_STRINGS[13];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_READ_PARAM2];
                                             GlobalClass.GlobalRxCommand = (byte)ParameterTypes.ModelNumber;
                                             boLogInFile = true;
                                             break;
@@ -1214,7 +1212,7 @@ namespace synoRix
                                         case (int)ParameterTypes.FirmwareRevision:
                                             Array.Copy(RX_PACKET, 4, temp, 0, 10);
                                             GlobalClass.GlobalFirmwareRev = string.Format("{0}", Encoding.Default.GetString(temp, 0, 10));
-                                            sLogString = Logs.LOG_STRINGS[14];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_READ_PARAM3];
                                             GlobalClass.GlobalRxCommand = (byte)ParameterTypes.FirmwareRevision;
                                             boLogInFile = true;
                                             break;
@@ -1226,7 +1224,7 @@ namespace synoRix
                                         case (int)ParameterTypes.HardwareRevision:
                                             Array.Copy(RX_PACKET, 4, temp, 0, 4);
                                             GlobalClass.GlobalHardwareRev = string.Format("{0}", Encoding.Default.GetString(temp, 0, 4));
-                                            sLogString = Logs.LOG_STRINGS[15];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_READ_PARAM4];
                                             GlobalClass.GlobalRxCommand = (byte)ParameterTypes.HardwareRevision;
                                             boLogInFile = true;
                                             break;
@@ -1257,13 +1255,13 @@ namespace synoRix
                                 #region Check default
                                 case CMD_CHECK_DEFAULT: //0x3f
                                     GlobalClass.defaultsettings = false;
-                                    byte temp0 = 0x07;
-                                    byte temp1 = 0x3f;
-                                    byte temp2 = 0x18;
+                                    byte bMask0 = 0x07;
+                                    byte bMask1 = 0x3f;
+                                    byte bMask2 = 0x18;
 
                                     // Defaults are reported only when every bit in each mask is
                                     // set across payload bytes 4–6. Any cleared bit gives false.
-                                    if (((RX_PACKET[6] & temp0) == temp0) && ((RX_PACKET[5] & temp1) == temp1) && ((RX_PACKET[4] & temp2) == temp2))
+                                    if (((RX_PACKET[6] & bMask0) == bMask0) && ((RX_PACKET[5] & bMask1) == bMask1) && ((RX_PACKET[4] & bMask2) == bMask2))
                                         GlobalClass.defaultsettings = true;
 
                                     else
@@ -1296,25 +1294,25 @@ namespace synoRix
                                             // as is. The array must be at least PKT_COUNT bytes or
                                             // Array.Copy throws.
                                             Array.Copy(RX_PACKET, GlobalClass.bBlock1, PKT_COUNT);
-                                            sLogString = Logs.LOG_STRINGS[9];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_DATA_BLOCK1];
                                             GlobalClass.GlobalRxCommand = (byte)PacketDecodeResult.RxReadDataBlock1Packet;
                                             boLogInFile = true;
                                             break;
                                         #endregion
                                         #region Data Block 2
                                         case 2:
-                                            GlobalClass.bBlock2 = new byte[11];
+                                            GlobalClass.bBlock2 = new byte[GlobalClass.ciPKT2_LEN];
                                             Array.Copy(RX_PACKET, GlobalClass.bBlock2, PKT_COUNT);
-                                            sLogString = Logs.LOG_STRINGS[10];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_DATA_BLOCK2];
                                             GlobalClass.GlobalRxCommand = (byte)PacketDecodeResult.RxReadDataBlock2Packet;
                                             boLogInFile = true;
                                             break;
                                         #endregion
                                         #region Data Block 3
                                         case 3:
-                                            GlobalClass.bBlock3 = new byte[15];
+                                            GlobalClass.bBlock3 = new byte[GlobalClass.ciPKT3_LEN];
                                             Array.Copy(RX_PACKET, GlobalClass.bBlock3, PKT_COUNT);
-                                            sLogString = Logs.LOG_STRINGS[11];
+                                            sLogString = Logs.LOG_STRINGS[Logs.LOG_RX_DATA_BLOCK3];
                                             GlobalClass.GlobalRxCommand = (byte)PacketDecodeResult.RxReadDataBlock3Packet;
                                             boLogInFile = true;
                                             break;
@@ -1351,7 +1349,7 @@ namespace synoRix
                         // Log RX Packets in File
                         //---------------------------------
                         if (GlobalClass.bEnableSerialComsLogging && !boDontUpdateLog)
-                            Logs.bAddTimeToFileLog(GlobalClass.sConvertByteArrayToString(RX_PACKET, (byte)PKT_COUNT), 2, sLogString);
+                            Logs.bAddTimeToFileLog(GlobalClass.sConvertByteArrayToString(RX_PACKET, (byte)PKT_COUNT), Logs.iLogRx, sLogString);
                         #endregion
 
                         break;  //PS_CHECKSUM
@@ -1425,7 +1423,7 @@ namespace synoRix
                     if (GlobalClass.bEnableSerialComsLogging & boLogInFile)
                     {
                         sTransmitPacket = GlobalClass.sConvertByteArrayToString(databyte, bByteCnt);
-                        Logs.bAddTimeToFileLog(sTransmitPacket, 1, logstring);
+                        Logs.bAddTimeToFileLog(sTransmitPacket, Logs.iLogTx, logstring);
                     }
                     #endregion
 
@@ -1449,8 +1447,8 @@ namespace synoRix
 
             if ((GlobalClass.bEnableSerialComsLogging) & (boLogInFile))
             {
-                string sErrorPktString = string.Format("{0}[{1}]", Logs.LOG_STRINGS[39], sTransmitPacket);
-                Logs.bAddTimeToFileLog("TX ERROR", 1, sErrorPktString);
+                string sErrorPktString = string.Format("{0}[{1}]", Logs.LOG_STRINGS[Logs.LOG_TX_ERROR], sTransmitPacket);
+                Logs.bAddTimeToFileLog("TX ERROR", Logs.iLogTx, sErrorPktString);
             }
 
             return false;
@@ -1512,7 +1510,7 @@ namespace synoRix
 
         public bool bStartElectrodes()
         {
-            if ((bSendCommand(BLECommand_StartElectrodes(), Logs.LOG_STRINGS[30])) == false)
+            if ((bSendCommand(BLECommand_StartElectrodes(), Logs.LOG_STRINGS[Logs.LOG_TX_START_ELECTRODES])) == false)
                 return false;
 
             return true;
@@ -1520,7 +1518,7 @@ namespace synoRix
 
         public bool bStopElectrodes()
         {
-            if ((bSendCommand(BLECommand_StopElectrodes(), Logs.LOG_STRINGS[31])) == false)
+            if ((bSendCommand(BLECommand_StopElectrodes(), Logs.LOG_STRINGS[Logs.LOG_TX_STOP_ELECTRODES])) == false)
                 return false;
 
             return true;
@@ -1528,7 +1526,7 @@ namespace synoRix
 
         public bool bStartAnimation()
         {
-            if ((bSendCommand(BLECommand_StartAnimation(), Logs.LOG_STRINGS[28])) == false)
+            if ((bSendCommand(BLECommand_StartAnimation(), Logs.LOG_STRINGS[Logs.LOG_TX_START_ANIMATION])) == false)
                 return false;
 
             return true;
@@ -1536,7 +1534,7 @@ namespace synoRix
 
         public bool bStopAnimation()
         {
-            if ((bSendCommand(BLECommand_StopAnimation(), Logs.LOG_STRINGS[29])) == false)
+            if ((bSendCommand(BLECommand_StopAnimation(), Logs.LOG_STRINGS[Logs.LOG_TX_STOP_ANIMATION])) == false)
                 return false;
 
             return true;
@@ -1559,8 +1557,8 @@ namespace synoRix
                 #region User Cancel TxRx
                 if (GlobalClass.CancelTxRxCmd == true)
                 {
-                    iTxState = 0; //TS_START;
-                    GlobalClass.GlobalProgressState = 70; // progress state: write user cancel 
+                    iTxState = TS_START;
+                    GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCKS_ERROR; // progress state: write user cancel 
                     bTxDone = true;
                 }
                 #endregion
@@ -1568,7 +1566,7 @@ namespace synoRix
                 #region Disconnected
                 else if (Instance.boConnectedToHand == false)
                 {
-                    iTxState = 0; //TS_START;
+                    iTxState = TS_START;
                     bTxDone = true;
                 }
                 #endregion
@@ -1581,7 +1579,7 @@ namespace synoRix
                     if (GlobalClass.NumRetries > NUM_RETRIES) //10
                     {
                         GlobalClass.NumRetries = 0;
-                        iTxState = 32; //TS_TX_NO_REPLY;
+                        iTxState = TS_TX_NO_REPLY;
                     }
                     #endregion
                     else if (instance!.boElectrodeDataIsStreaming == true)
@@ -1604,7 +1602,7 @@ namespace synoRix
                                 break;
                             }
 
-                            GlobalClass.GlobalProgressState = 1;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_DATA;
                             GlobalClass.NumRetries = 0;
 
                             // if GUI Form is not in use
@@ -1659,7 +1657,7 @@ namespace synoRix
                                 if (GlobalClass.NumRetries > 0)
                                     sOperation += String.Format(" (Retry #{0})", GlobalClass.NumRetries.ToString());
 
-                                GlobalClass.GlobalProgressState = 20; // progress state: write serial#
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_PARAMETER1; // progress state: write serial#
                                 // The result of bSendCommand is ignored. A failed send shows up as
                                 // a missing ACK and is retried by the ACK check.
                                 // The reply of an earlier step is cleared before sending, so only
@@ -1699,7 +1697,7 @@ namespace synoRix
 
                             if (GlobalClass.NumRetries > 0)
                                 sOperation += String.Format(" (Retry #{0})", GlobalClass.NumRetries.ToString());
-                            GlobalClass.GlobalProgressState = 10; // progress state: write block1
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCK1; // progress state: write block1
                             GlobalClass.GlobalRxCommand = 0;
                             bSendCommand(GlobalClass.bBlock1, sOperation);
 
@@ -1711,7 +1709,7 @@ namespace synoRix
                         case TS_RX_DATABLOCK_1_ACK:
                             if (GlobalClass.GlobalRxCommand == CMD_ACKNOWLEDGE)
                             {
-                                GlobalClass.GlobalProgressState = 13; // progress state: block 1 acknowledge
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCK1_OK; // progress state: block 1 acknowledge
                                 iTxState = TS_TX_DATABLOCK_2;
                                 GlobalClass.NumRetries = 0;
                             }
@@ -1729,7 +1727,7 @@ namespace synoRix
 
                             if (GlobalClass.NumRetries > 0)
                                 sOperation += string.Format(" (Retry #{0})", GlobalClass.NumRetries.ToString());
-                            GlobalClass.GlobalProgressState = 11; // progress state: write block2
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCK2; // progress state: write block2
                             GlobalClass.GlobalRxCommand = 0;
                             bSendCommand(GlobalClass.bBlock2, sOperation);
 
@@ -1741,7 +1739,7 @@ namespace synoRix
                         case TS_RX_DATABLOCK_2_ACK:
                             if (GlobalClass.GlobalRxCommand == CMD_ACKNOWLEDGE)
                             {
-                                GlobalClass.GlobalProgressState = 14; // progress state: block 2 acknowledge
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCK2_OK; // progress state: block 2 acknowledge
                                 iTxState = TS_TX_DATABLOCK_3;
                                 GlobalClass.NumRetries = 0;
                             }
@@ -1759,7 +1757,7 @@ namespace synoRix
 
                             if (GlobalClass.NumRetries > 0)
                                 sOperation += String.Format(" (Retry #{0})", GlobalClass.NumRetries.ToString());
-                            GlobalClass.GlobalProgressState = 12; // progress state: write block
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCK3; // progress state: write block
                             GlobalClass.GlobalRxCommand = 0;
                             bSendCommand(GlobalClass.bBlock3, sOperation);
 
@@ -1770,7 +1768,7 @@ namespace synoRix
                         case TS_RX_DATABLOCK_3_ACK:
                             if (GlobalClass.GlobalRxCommand == CMD_ACKNOWLEDGE)
                             {
-                                GlobalClass.GlobalProgressState = 15; // progress state: block3 acknowledge
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCK3_OK; // progress state: block3 acknowledge
                                 // NumRetries is not reset here, unlike the other ACK steps.
                                 iTxState = TS_TX_DONE;
                             }
@@ -1784,7 +1782,7 @@ namespace synoRix
                             break;
 
                         case TS_TX_DONE:
-                            GlobalClass.GlobalProgressState = 16; // progress state: write done
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCKS_OK; // progress state: write done
 
                             GlobalClass.bHandWrite = true;
                             // Marks the form as saved only after all three blocks were
@@ -1798,21 +1796,21 @@ namespace synoRix
 
                         case TS_TX_ERROR:
                             // transmit error
-                            GlobalClass.GlobalProgressState = 70; // progress state: write err
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_WRITE_BLOCKS_ERROR; // progress state: write err
 
                             sOperation = "// Unable to transmit commands to hand";
 
-                            Logs.bAddTimeToFileLog("WRITE ERROR", 0, sOperation);
+                            Logs.bAddTimeToFileLog("WRITE ERROR", Logs.LogNone, sOperation);
                             bTxDone = true;
                             break;
 
                         case TS_TX_NO_REPLY:
                             // no reply is obtained
-                            GlobalClass.GlobalProgressState = 60; // progress state: write no reply
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_NO_RESPONSE; // progress state: write no reply
 
                             sOperation = "// Bad or no response from Hand";
 
-                            Logs.bAddTimeToFileLog("WRITE ERROR", 0, sOperation);
+                            Logs.bAddTimeToFileLog("WRITE ERROR", Logs.LogNone, sOperation);
                             bTxDone = true;
                             break;
 
@@ -1835,7 +1833,7 @@ namespace synoRix
             // so a flag raised by a late reply before the end is dropped.
             bEnableTxTimer = false;
             bInvokeWrite = false;
-            iTxState = 0; // TS_START;
+            iTxState = TS_START;
             Write_Timer.Enabled = true;
             GlobalClass.currentlySending = false;
 
@@ -1864,7 +1862,7 @@ namespace synoRix
                 {
                     // Unlike the write path, a cancel is cleared here once it has been consumed.
                     GlobalClass.CancelTxRxCmd = false;
-                    iRxState = 0; //RS_START;
+                    iRxState = RS_START;
                     bRxDone = true;
                 }
                 #endregion
@@ -1872,7 +1870,7 @@ namespace synoRix
                 #region Disconnected
                 else if (Instance.boConnectedToHand == false)
                 {
-                    iRxState = 0; //RS_START;
+                    iRxState = RS_START;
                     bRxDone = true;
                 }
                 #endregion
@@ -1896,7 +1894,7 @@ namespace synoRix
                         if (iRxState == RS_TX_READ_MYONIK) //mostly happens when the hand is not Myonik capable
                         {
                             iRxState = RS_UPDATE_GUI_CONTROLS; //Skip reading myonik and the default check
-                            Logs.bAddTimeToFileLog("MYONIK INFORMATION NOT RECIEVED", 0, "//Hand probably doesn't support Myonik mode");
+                            Logs.bAddTimeToFileLog("MYONIK INFORMATION NOT RECIEVED", Logs.LogNone, "//Hand probably doesn't support Myonik mode");
                         }
 
                         else
@@ -1915,7 +1913,7 @@ namespace synoRix
                                 bRxDone = true;
                                 break;
                             }
-                            GlobalClass.GlobalProgressState = 2;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_DATA;
                             GlobalClass.NumRetries = 0;
 
                             if (Application.OpenForms["ProgressForm"] == null)
@@ -1949,7 +1947,7 @@ namespace synoRix
 
                         case RS_TX_READ_PARAM_1: // For Serial Number
                             #region Read Param 1
-                            GlobalClass.GlobalProgressState = 40;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_PARAMETER1;
 
                             sOperation = "// Command 'Read Serial#' transmitted to hand";
 
@@ -1967,7 +1965,7 @@ namespace synoRix
                             if (GlobalClass.GlobalRxCommand == (byte)ParameterTypes.SerialNumber)
                             {
 
-                                GlobalClass.GlobalProgressState = 44;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_READ_PARAMETER1_OK;
 
                                 iRxState = RS_TX_READ_PARAM_2;
                                 GlobalClass.NumRetries = 0;
@@ -1984,7 +1982,7 @@ namespace synoRix
 
                         case RS_TX_READ_PARAM_2: // For Model Number
                             #region Read Param 2
-                            GlobalClass.GlobalProgressState = 41;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_PARAMETER2;
 
                             sOperation = "// Command 'Read Model#' transmitted to hand";
 
@@ -2001,7 +1999,7 @@ namespace synoRix
                             #region Receive Param 2
                             if (GlobalClass.GlobalRxCommand == (byte)ParameterTypes.ModelNumber)
                             {
-                                GlobalClass.GlobalProgressState = 45;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_READ_PARAMETER2_OK;
 
                                 iRxState = RS_TX_READ_PARAM_3;
                                 GlobalClass.NumRetries = 0;
@@ -2018,7 +2016,7 @@ namespace synoRix
 
                         case RS_TX_READ_PARAM_3: // For Firmware Version
                             #region Read Param 3
-                            GlobalClass.GlobalProgressState = 42;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_PARAMETER3;
 
                             sOperation = "// Command 'Read Firmware Rev#' transmitted to hand";
 
@@ -2035,7 +2033,7 @@ namespace synoRix
                             #region Receive Param 3
                             if (GlobalClass.GlobalRxCommand == (byte)ParameterTypes.FirmwareRevision)
                             {
-                                GlobalClass.GlobalProgressState = 46;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_READ_PARAMETER3_OK;
 
                                 iRxState = RS_TX_READ_PARAM_4;
                                 GlobalClass.NumRetries = 0;
@@ -2052,7 +2050,7 @@ namespace synoRix
 
                         case RS_TX_READ_PARAM_4: // For Hardware Version
                             #region Read Param 4
-                            GlobalClass.GlobalProgressState = 43;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_PARAMETER4;
 
                             sOperation = "// Command 'Read Hardware Rev#' transmitted to hand";
 
@@ -2069,7 +2067,7 @@ namespace synoRix
                             #region Receive Param 4
                             if (GlobalClass.GlobalRxCommand == (byte)ParameterTypes.HardwareRevision)
                             {
-                                GlobalClass.GlobalProgressState = 47;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_READ_PARAMETER4_OK;
 
                                 iRxState = RS_TX_READ_DATABLOCK_1;
                                 GlobalClass.NumRetries = 0;
@@ -2086,7 +2084,7 @@ namespace synoRix
 
                         case RS_TX_READ_DATABLOCK_1: // For Datablock 1
                             #region Read Datablock 1
-                            GlobalClass.GlobalProgressState = 30;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCK1;
 
                             sOperation = "// Command 'Read Data Block #1' transmitted to hand";
 
@@ -2103,7 +2101,7 @@ namespace synoRix
                             #region Receive Datablock 1
                             if (GlobalClass.GlobalRxCommand == (byte)PacketDecodeResult.RxReadDataBlock1Packet)
                             {
-                                GlobalClass.GlobalProgressState = 33;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCK1_OK;
 
                                 iRxState = RS_TX_READ_DATABLOCK_2;
                                 GlobalClass.NumRetries = 0;
@@ -2120,7 +2118,7 @@ namespace synoRix
 
                         case RS_TX_READ_DATABLOCK_2: // For Datablock 2
                             #region Read Datablock 2
-                            GlobalClass.GlobalProgressState = 31;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCK2;
 
                             sOperation = "// Command 'Read Data Block #2' transmitted to hand";
 
@@ -2137,7 +2135,7 @@ namespace synoRix
                             #region Receive Datablock 2
                             if (GlobalClass.GlobalRxCommand == (byte)PacketDecodeResult.RxReadDataBlock2Packet)
                             {
-                                GlobalClass.GlobalProgressState = 34;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCK2_OK;
 
                                 iRxState = RS_TX_READ_DATABLOCK_3;
                                 GlobalClass.NumRetries = 0;
@@ -2154,7 +2152,7 @@ namespace synoRix
 
                         case RS_TX_READ_DATABLOCK_3: // For Datablock 3
                             #region Read Datablock 3
-                            GlobalClass.GlobalProgressState = 32;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCK3;
 
                             sOperation = "// Command 'Read Data Block #3' transmitted to hand";
 
@@ -2171,7 +2169,7 @@ namespace synoRix
                             #region Receive Datablock 3
                             if (GlobalClass.GlobalRxCommand == (byte)PacketDecodeResult.RxReadDataBlock3Packet)
                             {
-                                GlobalClass.GlobalProgressState = 35;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCK3_OK;
 
                                 iRxState = RS_TX_READ_MYONIK;
 
@@ -2189,7 +2187,7 @@ namespace synoRix
 
                         case RS_TX_READ_MYONIK: // For myonik
                             #region Read Myonik
-                            GlobalClass.GlobalProgressState = 48;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_MYONIK;
 
                             sOperation = "// Command 'Check Myonik' transmitted to hand";
                             if (GlobalClass.NumRetries > 0)
@@ -2205,7 +2203,7 @@ namespace synoRix
                             #region Receive Myonik
                             if (GlobalClass.GlobalRxCommand == MYONIK_READ)
                             {
-                                GlobalClass.GlobalProgressState = 49;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_READ_MYONIK_OK;
 
                                 // The default check is sent only to hands that report Myonik mode.
                                 if (GlobalClass.myonikmode)
@@ -2229,7 +2227,7 @@ namespace synoRix
 
                         case RS_CHECK_DEFAULT: //For check default
                             #region Check Default
-                            GlobalClass.GlobalProgressState = 90;
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_CHECK_DEFAULT;
 
                             sOperation = "// Command 'Check Default' transmitted to hand";
 
@@ -2246,7 +2244,7 @@ namespace synoRix
                             #region Receive Check Default
                             if (GlobalClass.GlobalRxCommand == DEFAULT_CHECKED)
                             {
-                                GlobalClass.GlobalProgressState = 91;
+                                GlobalClass.GlobalProgressState = GlobalClass.PS_CHECK_DEFAULT_OK;
 
                                 iRxState = RS_UPDATE_GUI_CONTROLS;
                                 GlobalClass.NumRetries = 0;
@@ -2262,7 +2260,7 @@ namespace synoRix
 
                         case RS_UPDATE_GUI_CONTROLS:
                             #region Update GUI
-                            GlobalClass.GlobalProgressState = 36; // progress state: processing done
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCKS_OK; // progress state: processing done
 
                             iRxState = RS_DONE;
                             bInvokeRead = true;
@@ -2285,26 +2283,26 @@ namespace synoRix
 
                         case RS_ERROR:
                             // no reply is obtained
-                            GlobalClass.GlobalProgressState = 72; // progress state: read err
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCKS_ERROR; // progress state: read err
 
                             sOperation = "// Unable to receive commands from hand";
 
-                            Logs.bAddTimeToFileLog("READ ERROR", 0, sOperation);
+                            Logs.bAddTimeToFileLog("READ ERROR", Logs.LogNone, sOperation);
                             bRxDone = true;
                             break;
 
                         case RS_NO_REPLY:
                             // no reply is obtained
-                            GlobalClass.GlobalProgressState = 60; // progress state: read no reply
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_NO_RESPONSE; // progress state: read no reply
 
                             sOperation = "// Bad or no response from Hand";
 
-                            Logs.bAddTimeToFileLog("READ ERROR", 0, sOperation);
+                            Logs.bAddTimeToFileLog("READ ERROR", Logs.LogNone, sOperation);
                             bRxDone = true;
                             break;
 
                         case RS_UPDATE_GUI_ERROR: //error when updating GUI
-                            GlobalClass.GlobalProgressState = 72; // progress state: read err
+                            GlobalClass.GlobalProgressState = GlobalClass.PS_READ_BLOCKS_ERROR; // progress state: read err
                             bRxDone = true;
                             break;
                     }
@@ -2345,7 +2343,7 @@ namespace synoRix
         *********************************************************************************************/
         public bool bScan()
         {
-            if ((bSendCommand(BLECommand_StartScan(), Logs.LOG_STRINGS[25])) == false)
+            if ((bSendCommand(BLECommand_StartScan(), Logs.LOG_STRINGS[Logs.LOG_TX_START_SCAN])) == false)
                 return false;
 
             return true;
@@ -2357,7 +2355,7 @@ namespace synoRix
         *********************************************************************************************/
         public bool bStopScan()
         {
-            if ((bSendCommand(BLECommand_StopScan(), Logs.LOG_STRINGS[26])) == false)
+            if ((bSendCommand(BLECommand_StopScan(), Logs.LOG_STRINGS[Logs.LOG_TX_STOP_SCAN])) == false)
                 return false;
 
             return true;
@@ -2369,7 +2367,7 @@ namespace synoRix
         *********************************************************************************************/
         public bool bConnect(byte[] Address)
         {
-            if ((bSendCommand(BLECommand_Connect(Address), Logs.LOG_STRINGS[27])) == false)
+            if ((bSendCommand(BLECommand_Connect(Address), Logs.LOG_STRINGS[Logs.LOG_TX_CONNECT_TO_DEVICE])) == false)
                 return false;
 
             return true;
@@ -2566,7 +2564,7 @@ namespace synoRix
                 // full 20-byte packet.
                 GlobalClass.bBlock1[1] = 17;
                 GlobalClass.bBlock1[2] = CMD_WRITE_DATA_BLOCK1;
-                Array.Copy(GlobalClass.bDataBlock1, 0, GlobalClass.bBlock1, 3, 16);
+                Array.Copy(GlobalClass.bDataBlock1, 0, GlobalClass.bBlock1, 3, GlobalClass.ciDB1_LEN);
 
                 byte bCheckSum = 0;
                 // Sums indexes 1–18 (the length, command and data bytes) with byte wrap, matching
@@ -2593,7 +2591,7 @@ namespace synoRix
                 // Length 8 = command + 7 data bytes, so the checksum is at index 10.
                 GlobalClass.bBlock2[1] = 8;
                 GlobalClass.bBlock2[2] = CMD_WRITE_DATA_BLOCK2;
-                Array.Copy(GlobalClass.bDataBlock2, 0, GlobalClass.bBlock2, 3, 7);
+                Array.Copy(GlobalClass.bDataBlock2, 0, GlobalClass.bBlock2, 3, GlobalClass.ciDB2_LEN);
 
                 byte bCheckSum = 0;
                 for (int i = 1; i < 10; i++)
@@ -2618,7 +2616,7 @@ namespace synoRix
                 // Length 12 = command + 11 data bytes, so the checksum is at index 14.
                 GlobalClass.bBlock3[1] = 12;
                 GlobalClass.bBlock3[2] = CMD_WRITE_DATA_BLOCK3;
-                Array.Copy(GlobalClass.bDataBlock3, 0, GlobalClass.bBlock3, 3, 11);
+                Array.Copy(GlobalClass.bDataBlock3, 0, GlobalClass.bBlock3, 3, GlobalClass.ciDB3_LEN);
 
                 byte bCheckSum = 0;
                 for (int i = 1; i < 14; i++)
@@ -2675,7 +2673,7 @@ namespace synoRix
         {
 
             string sServiceName = null!;
-            string sPortName = null!, sStatus = null!;
+            string sStatus = null!;
 
             bool boDeviceExists = false;
             int i;
@@ -2695,8 +2693,8 @@ namespace synoRix
             #region WatchQuery
             try
             {
-                using ManagementObjectSearcher dongle = new ManagementObjectSearcher(WMINameSpace, WMIQuery);
-                using ManagementObjectCollection DeviceCollection = dongle.Get();
+                using ManagementObjectSearcher PortSearch = new ManagementObjectSearcher(WMINameSpace, WMIQuery);
+                using ManagementObjectCollection DeviceCollection = PortSearch.Get();
 
                 #region for Each Cariable Under Incoming
                 foreach (ManagementObject device in DeviceCollection)
@@ -2727,8 +2725,7 @@ namespace synoRix
                         if (boDeviceExists == false)
                         {
                             instance!.PortSearchName = sServiceName;
-                            sPortName = sServiceName;
-                            return sPortName;
+                            return sServiceName;
                         }
                     } //end - if ( sServiceName.Contains (DongleName) ) 
                     #endregion
@@ -2770,10 +2767,10 @@ namespace synoRix
                 {
                     using ManagementObjectCollection DeviceCollection = PortSearch.Get();
 
-                    foreach (ManagementObject COOL in DeviceCollection)
+                    foreach (ManagementObject device in DeviceCollection)
                     {
-                        sServiceName = COOL.GetPropertyValue("Name").ToString();
-                        sStatus = COOL.GetPropertyValue("Status").ToString();
+                        sServiceName = device.GetPropertyValue("Name").ToString();
+                        sStatus = device.GetPropertyValue("Status").ToString();
 
                         if (sServiceName.Contains(BluetoothDongle) || sServiceName.Contains(RedRFDongle) || sServiceName.Contains(BlueRFDongle))
                         {
@@ -2782,7 +2779,7 @@ namespace synoRix
                                 return sServiceName;
                             }
                         }  // end - if( (sServiceName.Contains (NewDeviceName))))
-                    } // end - foreach (ManagementObject COOL in DeviceCollection) 
+                    } // end - foreach (ManagementObject device in DeviceCollection) 
                 } // end - if (PortSearch != null) 
                 #endregion
             }
@@ -2823,11 +2820,11 @@ namespace synoRix
                 {
                     using ManagementObjectCollection DeviceCollection = PortSearch.Get();
 
-                    foreach (ManagementObject COOL in DeviceCollection)
+                    foreach (ManagementObject device in DeviceCollection)
                     {
 
-                        sServiceName = COOL.GetPropertyValue("Name").ToString();
-                        sStatus = COOL.GetPropertyValue("Status").ToString();
+                        sServiceName = device.GetPropertyValue("Name").ToString();
+                        sStatus = device.GetPropertyValue("Status").ToString();
 
 
                         if (sServiceName.Contains(devicename))
@@ -2839,7 +2836,7 @@ namespace synoRix
                                 return sServiceName;
                             }
                         }  // end - if( (sServiceName.Contains (NewDeviceName))))
-                    } // end - foreach (ManagementObject COOL in DeviceCollection) 
+                    } // end - foreach (ManagementObject device in DeviceCollection) 
                 } // end - if (PortSearch != null) 
                 #endregion PortSearch
 
@@ -2966,8 +2963,8 @@ namespace synoRix
                     return;
                 #endregion
 
-                using ManagementObjectSearcher dongle = new(WMINameSpace, WMIQuery);
-                using ManagementObjectCollection DeviceCollection = dongle.Get();
+                using ManagementObjectSearcher PortSearch = new(WMINameSpace, WMIQuery);
+                using ManagementObjectCollection DeviceCollection = PortSearch.Get();
 
                 foreach (ManagementObject dev in DeviceCollection)
                 {
@@ -3048,14 +3045,14 @@ namespace synoRix
         /// <returns></returns>
         public bool bCheckIfPortValid( string port_name)
         {
-            string temp = null!;
+            string sPrevPortName = null!;
             bool restore = false;
 
             try
             {
                 if (DonglePort.IsOpen)
                 {
-                    temp = DonglePort.PortName;
+                    sPrevPortName = DonglePort.PortName;
                     DonglePort.Close();
 
                     restore = true;
@@ -3068,7 +3065,7 @@ namespace synoRix
             {
                 if (restore == true)
                 {
-                    DonglePort.PortName = temp;
+                    DonglePort.PortName = sPrevPortName;
                     // If the port does not reopen, this throws out of the catch to the caller.
                     DonglePort.Open();
                 }
@@ -3080,7 +3077,7 @@ namespace synoRix
             DonglePort.Close();
             if (restore == true)
             {
-                DonglePort.PortName = temp;
+                DonglePort.PortName = sPrevPortName;
                 DonglePort.Open();
             }
             return true;
