@@ -21,11 +21,11 @@ namespace synoRix {
             try {
                 var idx = 0;
                 var i = GlobalClass.GlobalSerialNo.Length;
-                if (i < 10) {
+                if (i < cSerialNumLen) {
                     // Adds 10 - Length spaces, so a 7-character serial gets 3 and an empty one
                     // becomes 10 spaces. This changes the global value itself. A longer serial is
                     // not cut, but only its first 10 characters are sent.
-                    for (idx = 10; idx > i; idx--) {
+                    for (idx = cSerialNumLen; idx > i; idx--) {
                         GlobalClass.GlobalSerialNo += (" ");
                     }
                 }
@@ -33,16 +33,16 @@ namespace synoRix {
                 ///////////////////////////////////////////////////////
                 // ASSEMBLE PARAMETERS 1
                 //////////////////////////////////////////////////////
-                GlobalClass.bParam1Pkt[0] = 0x2A;
+                GlobalClass.bParam1Pkt[0] = cbSTART_CHAR;
                 GlobalClass.bParam1Pkt[1] = 0x0C;
-                GlobalClass.bParam1Pkt[2] = 0x57;
+                GlobalClass.bParam1Pkt[2] = cbCMD_WRITE_PARAM;
                 GlobalClass.bParam1Pkt[3] = 0x01;
                 // Byte 14 is cleared first because the checksum loop includes it, so a checksum
                 // left from an earlier call would otherwise be added in.
                 GlobalClass.bParam1Pkt[14] = 0;
 
                 //SERIAL NUMBER USED TO GUARANTEE HAND IS FROM ORIGINAL SOURCE
-                for (idx = 0; idx < 10; idx++) {
+                for (idx = 0; idx < cSerialNumLen; idx++) {
                     // Convert.ToByte throws for a character above 255. That lands in the catch and
                     // returns false.
                     GlobalClass.bParam1Pkt[idx + 4] = Convert.ToByte(GlobalClass.GlobalSerialNo[idx]);
@@ -52,13 +52,13 @@ namespace synoRix {
                 var bCheckSum = default(byte);
                 // Byte 0 is left out of the sum. The byte cast wraps the total at 256, so a sum of
                 // 300 is stored as 44 (0x2C).
-                for (idx = 1; idx < 15; idx++) {
+                for (idx = 1; idx < GlobalClass.cPARAM1_LEN; idx++) {
                     bCheckSum = (byte)(bCheckSum + GlobalClass.bParam1Pkt[idx]);
                 }
                 GlobalClass.bParam1Pkt[14] = bCheckSum;
 
                 string sTmpString = null;
-                for (idx = 0; idx < 15; idx++) {
+                for (idx = 0; idx < GlobalClass.cPARAM1_LEN; idx++) {
                     sTmpString += GlobalClass.bParam1Pkt[idx].ToString("X2");
                 }
 
@@ -116,7 +116,7 @@ namespace synoRix {
                 // Screens whose condition is false are left in their current state, not disabled.
                 if (!GlobalClass.myonikmode)
                     btn_ElecScreen.Enabled = true;
-                if (GlobalClass.GlobalMode == 5)
+                if (GlobalClass.GlobalMode == Mode_5)
                     btn_CoconScreen.Enabled = true;
                 if (GlobalClass.bHandRead)
                     btn_DevInfo.Enabled = true;
@@ -202,7 +202,7 @@ namespace synoRix {
             string sDevType = null;
 
             try {
-                if (Coms.Instance.WirelessInterface == 1) {
+                if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE) {
                     sDevType = "BT";
                 } else {
                     sDevType = "RF";
@@ -217,7 +217,7 @@ namespace synoRix {
                 lbl_ComStatus.BeginInvoke(new Action(() => {
                     vConnectionStatusIndicator(true);
 
-                    if (Coms.Instance.WirelessInterface == 1) {
+                    if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE) {
                         Text = $"{LocRM.GetString("MAIN_ToolStripMain")} [{Coms.Instance.CurDeviceNameAddr}]";
                     }
 
@@ -225,7 +225,7 @@ namespace synoRix {
 
                 // Only the entry whose address matches the DevID entry is marked connected. A bad
                 // DevID throws into the catch below.
-                if (Coms.Instance.WirelessInterface == 1) {
+                if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE) {
                     foreach (var bionicHand in Coms.Instance.HandConnections) {
                         if (bionicHand.sAddress == Coms.Instance.HandConnections[Coms.Instance.DevID].AddressString()) {
                             bionicHand.Connected = true;
@@ -244,7 +244,7 @@ namespace synoRix {
             string sDevType = null;
 
             try {
-                if (Coms.Instance.WirelessInterface == 1) {
+                if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE) {
                     sDevType = "BT";
                 } else {
                     sDevType = "RF";

@@ -74,15 +74,15 @@ namespace synoRix
 
             // Only transducer values 0 to 2 set lbl_Transducer. Any other value leaves the earlier
             // text in place.
-            switch ((byte)GlobalClass.Transducer)
+            switch (GlobalClass.Transducer)
             {
-                case (byte)0:
+                case GlobalClass.TD_ELECTRODES:
                     lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_Electrodes");
                     break;
-                case (byte)1:
+                case GlobalClass.TD_LINEAR:
                     lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_LinearTrans");
                     break;
-                case (byte)2:
+                case GlobalClass.TD_FSR:
                     lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_FSR");
                     break;
             }
@@ -102,7 +102,7 @@ namespace synoRix
             // A GlobalMode below 4 is treated as single-site. In that case the A radio button
             // shows the B label and the B button shows the A label. vSetOpenCloseStrategy applies
             // the same swap, so the two places must stay in step.
-            if (GlobalClass.GlobalMode < (byte)4)
+            if (GlobalClass.GlobalMode < Mode_4)
             {
                 rb_Electrode_A.Text = LocRM.GetString("BBMAIN_Elec_B");
                 rb_Electrode_B.Text = LocRM.GetString("BBMAIN_Elec_A");
@@ -152,7 +152,7 @@ namespace synoRix
             cb_Modes.SelectedIndexChanged -= new System.EventHandler(this.cbMode_SelectedIndexChanged);
 
             // Set mode combobox data
-            if (GlobalClass.GlobalMode < (byte)4)
+            if (GlobalClass.GlobalMode < Mode_4)
             {
                 cb_Modes.Items.Clear();
                 cb_Modes.Items.Add(LocRM.GetString("BBMAIN_MODE_0"));
@@ -215,7 +215,7 @@ namespace synoRix
             string sFileLocation = @"\Bin\DefaultParameters.xml";
 
             string sXDocFileName = string.Format(@"{0}{1}", sBaseFolder, sFileLocation);
-            if (vLoadDefaultParameters(sXDocFileName) == false && !File.Exists(sXDocFileName))
+            if (bLoadDefaultParameters(sXDocFileName) == false && !File.Exists(sXDocFileName))
                 MessageBox.Show(@"The default parameters file cannot be found." + "\n" +
                                     "Please contact Example Prosthetics Ltd. for support.",
                                     GlobalClass.sErrMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -227,7 +227,7 @@ namespace synoRix
         /// missing file throws FileLoadException on purpose, so it ends in the same catch path as
         /// every other error.
         /// </summary>
-        private bool vLoadDefaultParameters(string sXDocFileName)
+        private bool bLoadDefaultParameters(string sXDocFileName)
         {
             try
             {
@@ -268,23 +268,21 @@ namespace synoRix
                     sEncryptedFileContent = oEncryptor.DecryptMessage(sEncryptedFileContent);
                 }
 
-                string sXDocContent = sEncryptedFileContent;
-
                 /* Load XDoc */
                 XmlDocument xDoc = new XmlDocument();
                 // Setting XmlResolver to null stops the document from resolving external entities
                 // or DTDs while it loads.
                 xDoc.XmlResolver = null;
-                xDoc.LoadXml(sXDocContent);
+                xDoc.LoadXml(sEncryptedFileContent);
 
                 /*Thresholds  */
-                XmlNodeList threshOn1 = xDoc.GetElementsByTagName("threshmax1");
+                XmlNodeList threshMax1 = xDoc.GetElementsByTagName("threshmax1");
 
-                XmlNodeList threshOn2 = xDoc.GetElementsByTagName("threshon");
+                XmlNodeList threshOn1 = xDoc.GetElementsByTagName("threshon");
 
                 XmlNodeList threshMax2 = xDoc.GetElementsByTagName("threshmax2");
 
-                XmlNodeList threshOn02 = xDoc.GetElementsByTagName("threshon2");
+                XmlNodeList threshOn2 = xDoc.GetElementsByTagName("threshon2");
 
                 XmlNodeList coconSpace = xDoc.GetElementsByTagName("coconspace");
 
@@ -306,25 +304,25 @@ namespace synoRix
 
                 /*Dwell mode  */
 
-                XmlNodeList minRestTime = xDoc.GetElementsByTagName("openmin");
+                XmlNodeList mode2DwellThresh = xDoc.GetElementsByTagName("openmin");
 
-                XmlNodeList maxCloseTime = xDoc.GetElementsByTagName("openmax");
+                XmlNodeList mode2DwellTime = xDoc.GetElementsByTagName("openmax");
 
                 XmlNodeList openHoldTime = xDoc.GetElementsByTagName("openlow");
 
                 XmlNodeList closeHoldTime = xDoc.GetElementsByTagName("openupp");
                 /*Speed  */
-                XmlNodeList grippingSpeed = xDoc.GetElementsByTagName("speedopen");
+                XmlNodeList openSpeed = xDoc.GetElementsByTagName("speedopen");
 
-                XmlNodeList releasingSpeed = xDoc.GetElementsByTagName("speedclose");
+                XmlNodeList closeSpeed = xDoc.GetElementsByTagName("speedclose");
                 /* Mode Settings  */
 
-                XmlNodeList mode15invsig = xDoc.GetElementsByTagName("mode0invsig");
+                XmlNodeList mode0InvSig = xDoc.GetElementsByTagName("mode0invsig");
 
-                XmlNodeList mode15sigthresh = xDoc.GetElementsByTagName("threshold");
+                XmlNodeList mode45SigThresh = xDoc.GetElementsByTagName("threshold");
 
                 /* Changed done without any user influence or feedback beying displayed  */
-                XmlNodeList bDeferredReset = xDoc.GetElementsByTagName("defreset");
+                XmlNodeList deferredReset = xDoc.GetElementsByTagName("defreset");
 
                 XmlNodeList bt_dongle_name = xDoc.GetElementsByTagName("bt_dongle_name");
                 XmlNodeList red_rf_dongle_name = xDoc.GetElementsByTagName("red_rf_dongle_name");
@@ -339,10 +337,10 @@ namespace synoRix
                 // they fill: threshon fills ThreshOn1, threshmax1 fills ThreshMax1, openlow and
                 // openupp fill the Mode1 dwell times, and openmin and openmax fill the Mode2 dwell
                 // values.
-                GlobalClass.GlobalThreshOn1 = Convert.ToInt32(threshOn2[0].InnerText);
-                GlobalClass.GlobalThreshOn2 = Convert.ToInt32(threshOn02[0].InnerText);
+                GlobalClass.GlobalThreshOn1 = Convert.ToInt32(threshOn1[0].InnerText);
+                GlobalClass.GlobalThreshOn2 = Convert.ToInt32(threshOn2[0].InnerText);
 
-                GlobalClass.GlobalThreshMax1 = Convert.ToInt32(threshOn1[0].InnerText);
+                GlobalClass.GlobalThreshMax1 = Convert.ToInt32(threshMax1[0].InnerText);
                 GlobalClass.GlobalThreshMax2 = Convert.ToInt32(threshMax2[0].InnerText);
 
 
@@ -350,8 +348,8 @@ namespace synoRix
                 GlobalClass.GlobalCoconThreshold2 = Convert.ToInt32(coconThres2[0].InnerText);
                 GlobalClass.GlobalCoconSpace = Convert.ToInt32(coconSpace[0].InnerText);
 
-                GlobalClass.GlobalOpenSpeed = Convert.ToInt32(grippingSpeed[0].InnerText);
-                GlobalClass.GlobalCloseSpeed = Convert.ToInt32(releasingSpeed[0].InnerText);
+                GlobalClass.GlobalOpenSpeed = Convert.ToInt32(openSpeed[0].InnerText);
+                GlobalClass.GlobalCloseSpeed = Convert.ToInt32(closeSpeed[0].InnerText);
 
                 GlobalClass.GlobalGripCurrent = Convert.ToInt32(currentHigh[0].InnerText);
 
@@ -360,22 +358,22 @@ namespace synoRix
 
                 // Any positive integer in mode0invsig turns on signal inversion. Zero or a
                 // negative value turns it off.
-                if (Convert.ToInt32(mode15invsig[0].InnerText) > 0)
+                if (Convert.ToInt32(mode0InvSig[0].InnerText) > 0)
                     GlobalClass.GlobalMode0InvertSignal = true;
                 else
                     GlobalClass.GlobalMode0InvertSignal = false;
 
                 // Convert.ToBoolean expects "True" or "False" here. A value such as "1" throws,
                 // which fails the whole load.
-                GlobalClass.bDeferredReset = Convert.ToBoolean(bDeferredReset[0].InnerText);
+                GlobalClass.bDeferredReset = Convert.ToBoolean(deferredReset[0].InnerText);
 
                 GlobalClass.GlobalMode1OpenDwellTime = Convert.ToInt32(openHoldTime[0].InnerText);
                 GlobalClass.GlobalMode1CloseDwellTime = Convert.ToInt32(closeHoldTime[0].InnerText);
-                GlobalClass.GlobalMode2DwellThresh = Convert.ToInt32(minRestTime[0].InnerText);
-                GlobalClass.GlobalMode2DwellTime = Convert.ToInt32(maxCloseTime[0].InnerText);
+                GlobalClass.GlobalMode2DwellThresh = Convert.ToInt32(mode2DwellThresh[0].InnerText);
+                GlobalClass.GlobalMode2DwellTime = Convert.ToInt32(mode2DwellTime[0].InnerText);
                 GlobalClass.GlobalMode3DirChangeTime = Convert.ToInt32(changeTimDirChange[0].InnerText);
 
-                GlobalClass.GlobalMode45FirstSigThresh = Convert.ToInt32(mode15sigthresh[0].InnerText);
+                GlobalClass.GlobalMode45FirstSigThresh = Convert.ToInt32(mode45SigThresh[0].InnerText);
                 GlobalClass.sBluetooth_Name = bt_dongle_name[0].InnerText;
                 GlobalClass.sRF_Name_RED = red_rf_dongle_name[0].InnerText;
                 GlobalClass.sRF_Name_BLK = black_rf_dongle_name[0].InnerText;
@@ -594,7 +592,7 @@ namespace synoRix
         /// </summary>
         private void vSetMode123Defaults(int iMode)
         {
-            this.vSetOpenCloseStrategy((int)iMode);
+            this.vSetOpenCloseStrategy(iMode);
 
             this.rb_OppPriDft_Tripod.Checked = true;
             this.rb_OppPriAlt_Power.Checked = true;
@@ -640,7 +638,7 @@ namespace synoRix
         /// </summary>
         private void vSetMode45Defaults(int iMode)
         {
-            this.vSetOpenCloseStrategy((int)iMode);
+            this.vSetOpenCloseStrategy(iMode);
 
             this.rb_OppPriDft_Tripod.Checked = true;
             this.rb_OppPriAlt_Power.Checked = true;

@@ -219,9 +219,9 @@ namespace synoRix
         /// </summary>
         private void vUpdateControlStrategy_GUI(byte mode)
         {
-            if (mode > 5)
+            if (mode > Mode_5)
                 mode = (byte)cMode_DFT;
-            if (mode < 4)
+            if (mode < Mode_4)
             {
                 rb_SingleSite.Checked = true;
                 vSetSingleSiteComboOptions(mode);
@@ -232,7 +232,7 @@ namespace synoRix
                 vSetDualSiteComboOptions(mode);
             }
             // Also selects the fallback mode, which the caller's index switch leaves out.
-            cb_Modes.SelectedIndex = mode < 4 ? mode : mode - 4;
+            cb_Modes.SelectedIndex = mode < Mode_4 ? mode : mode - Mode_4;
             btn_CoconScreen.Enabled = mode == Mode_5;
             vSetOpenCloseStrategy(mode);
         }
@@ -244,7 +244,7 @@ namespace synoRix
         private void vUpdateControlOptions_GUI(int mode, byte option)
         {
             int input = option >> 2;
-            GlobalClass.Transducer = input > GlobalClass.TD_FSR ? cElec_Sel_DFT : input;
+            GlobalClass.Transducer = input > GlobalClass.TD_FSR ? cTransType_DFT : input;
             if ((option & 0x01) != 0)
                 rb_Electrode_B.Checked = true;
             else

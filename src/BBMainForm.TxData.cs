@@ -32,29 +32,26 @@ namespace synoRix
 				
 				// Mode - byte 0
 				if (rb_SingleSite.Checked && cb_Modes.SelectedIndex == 0)
-				{Mode = 0;}
+				{Mode = Mode_0;}
 				
 				if (rb_SingleSite.Checked && cb_Modes.SelectedIndex == 1)
-				{Mode = 1;}
+				{Mode = Mode_1;}
 				
 				if (rb_SingleSite.Checked && cb_Modes.SelectedIndex == 2)
-				{Mode = 2;}
+				{Mode = Mode_2;}
 				
 				if (rb_SingleSite.Checked && cb_Modes.SelectedIndex == 3)
-				{Mode = 3;}
+				{Mode = Mode_3;}
 				
 				if (rb_DualSite.Checked && cb_Modes.SelectedIndex == 0)
-				{Mode = 4;}
+				{Mode = Mode_4;}
 				
 				if (rb_DualSite.Checked && cb_Modes.SelectedIndex == 1)
-				{Mode = 5;}
+				{Mode = Mode_5;}
 				
-				// Mode is copied to an int so it can be formatted as hex and written to the log
-				// later.
-				int temp = Mode;
-				Block1 = temp.ToString("X2");
+				Block1 = Mode.ToString("X2");
 					 
-				GlobalClass.bDataBlock1[0] = (byte)temp;
+				GlobalClass.bDataBlock1[0] = (byte)Mode;
 				
 				// Maskable Electrode Selection - Byte 1
 				int EMG_sel = 0;
@@ -63,8 +60,8 @@ namespace synoRix
 				// electrode B instead of A. If no branch matches, the byte stays 0.
 				switch (Mode)
 				{ // Write value for Gate Sig
-					case 0:  		
-						if (GlobalClass.Transducer == 0)
+					case Mode_0:  		
+						if (GlobalClass.Transducer == GlobalClass.TD_ELECTRODES)
 						{
 							if (rb_Electrode_A.Checked)
 							{EMG_sel = 0;}
@@ -72,7 +69,7 @@ namespace synoRix
 							{EMG_sel = 1;}
 						}
 						else
-						if (GlobalClass.Transducer == 1)
+						if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)
 						{
 							if (rb_Electrode_A.Checked) 
 							{EMG_sel = 4;}
@@ -80,7 +77,7 @@ namespace synoRix
 							{EMG_sel = 5;}
 						}
 						else
-						if (GlobalClass.Transducer == 2)
+						if (GlobalClass.Transducer == GlobalClass.TD_FSR)
 						{
 							if (rb_Electrode_A.Checked) 
 							{EMG_sel = 8;}
@@ -89,9 +86,9 @@ namespace synoRix
 						}
 						break;
 
-					case 1:   // non-opposed primary non-opposed secondary 
-					case 2:  
-						if (GlobalClass.Transducer == 0)
+					case Mode_1:   // non-opposed primary non-opposed secondary 
+					case Mode_2:  
+						if (GlobalClass.Transducer == GlobalClass.TD_ELECTRODES)
 						{
 							if (rb_Electrode_A.Checked)
 							{EMG_sel = 2;}
@@ -99,7 +96,7 @@ namespace synoRix
 							{EMG_sel = 3;}
 						}
 						else
-						if (GlobalClass.Transducer == 1)
+						if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)
 						{
 							if (rb_Electrode_A.Checked) 
 							{EMG_sel = 6;}
@@ -107,7 +104,7 @@ namespace synoRix
 							{EMG_sel = 7;}
 						}
 						else
-						if (GlobalClass.Transducer == 2)
+						if (GlobalClass.Transducer == GlobalClass.TD_FSR)
 						{
 							if (rb_Electrode_A.Checked) 
 							{EMG_sel = 10;}
@@ -119,8 +116,8 @@ namespace synoRix
 					// In modes 3-5 with transducer 0, the code follows the threshold or
 					// proportional choice instead of the mode: threshold gives 0/1 and
 					// proportional gives 2/3. If neither button is checked, the byte stays 0.
-					case 3:  
-						if (GlobalClass.Transducer == 0 && rb_Threshold.Checked)
+					case Mode_3:  
+						if (GlobalClass.Transducer == GlobalClass.TD_ELECTRODES && rb_Threshold.Checked)
 						{
 							if (rb_Electrode_A.Checked == true)
 							{EMG_sel = 0;}
@@ -128,7 +125,7 @@ namespace synoRix
 							{EMG_sel = 1;}
 						}
 						else
-						if (GlobalClass.Transducer == 0 && rb_Proportional.Checked)
+						if (GlobalClass.Transducer == GlobalClass.TD_ELECTRODES && rb_Proportional.Checked)
 						{
 							if (rb_Electrode_A.Checked == true)
 							{EMG_sel = 2;}
@@ -136,7 +133,7 @@ namespace synoRix
 							{EMG_sel = 3;}
 						}
 						else
-						if (GlobalClass.Transducer == 1)
+						if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)
 						{
 							if (rb_Electrode_A.Checked) 
 							{EMG_sel = 6;}
@@ -144,7 +141,7 @@ namespace synoRix
 							{EMG_sel = 7;}
 						}
 						else
-						if (GlobalClass.Transducer == 2)
+						if (GlobalClass.Transducer == GlobalClass.TD_FSR)
 						{
 							if (rb_Electrode_A.Checked) 
 							{EMG_sel = 10;}
@@ -153,9 +150,9 @@ namespace synoRix
 						}
 						break;
 					
-					case 4:
-					case 5:
-						if (GlobalClass.Transducer == 0 && rb_Threshold.Checked)
+					case Mode_4:
+					case Mode_5:
+						if (GlobalClass.Transducer == GlobalClass.TD_ELECTRODES && rb_Threshold.Checked)
 						{
 							if (rb_Electrode_A.Checked == true)
 							{EMG_sel = 0;}
@@ -163,7 +160,7 @@ namespace synoRix
 							{EMG_sel = 1;}
 						}
 						else
-						if (GlobalClass.Transducer == 0 && rb_Proportional.Checked)
+						if (GlobalClass.Transducer == GlobalClass.TD_ELECTRODES && rb_Proportional.Checked)
 						{
 							if (rb_Electrode_A.Checked == true)
 							{EMG_sel = 2;}
@@ -171,7 +168,7 @@ namespace synoRix
 							{EMG_sel = 3;}
 						}
 						else
-						if (GlobalClass.Transducer == 1)
+						if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)
 						{
 							if (rb_Electrode_A.Checked)
 							{EMG_sel = 6;}
@@ -179,7 +176,7 @@ namespace synoRix
 							{EMG_sel = 7;}
 						}
 						else
-						if (GlobalClass.Transducer == 2)
+						if (GlobalClass.Transducer == GlobalClass.TD_FSR)
 						{
 							if (rb_Electrode_A.Checked)
 							{EMG_sel = 10;}
@@ -542,13 +539,13 @@ namespace synoRix
 				int curTransducer = 0;
 				// The byte value does not follow the GlobalClass.Transducer numbering: 0 stays 0,
 				// 2 is sent as 1 and 1 is sent as 2. Any other Transducer value sends 0.
-				if (GlobalClass.Transducer == 0)  //single
+				if (GlobalClass.Transducer == GlobalClass.TD_ELECTRODES)  //single
 				{curTransducer = 0;}
 				
-				if (GlobalClass.Transducer == 2)  //bite
+				if (GlobalClass.Transducer == GlobalClass.TD_FSR)  //bite
 				{curTransducer = 1;}
 				
-				if (GlobalClass.Transducer == 1)  //dual
+				if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)  //dual
 				{curTransducer = 2;}		
 				
 				Block1 += curTransducer.ToString("X2");
@@ -556,11 +553,11 @@ namespace synoRix
 
 				// Electrode A Threshold ON - Byte 10
 				int threshOn = GlobalClass.GlobalThreshOn1;
-				if (GlobalClass.Transducer == 1) //dual
+				if (GlobalClass.Transducer == GlobalClass.TD_LINEAR) //dual
 				{
 					// Dual transducer thresholds are halved on a copy, so the global keeps its
 					// value across sends. The same applies to the three thresholds below.
-					threshOn = (int)(threshOn / 2);
+					threshOn = threshOn / 2;
 					// Integer division toward zero keeps a negative value negative (-3 / 2 = -1),
 					// so this clamps it to 0 before the byte cast.
 					if (threshOn < 0)
@@ -572,9 +569,9 @@ namespace synoRix
 
 				// Electrode A Threshold MAX - Byte 11
 				int threshMax = GlobalClass.GlobalThreshMax1;
-				if (GlobalClass.Transducer == 1) //dual
+				if (GlobalClass.Transducer == GlobalClass.TD_LINEAR) //dual
 				{
-					threshMax = (int)(threshMax / 2);
+					threshMax = threshMax / 2;
 					if (threshMax < 0)
 					{threshMax = 0;}
 				}
@@ -584,9 +581,9 @@ namespace synoRix
 
 				// Electrode B Threshold ON - Byte 12
 				int threshOn2 = GlobalClass.GlobalThreshOn2;
-				if (GlobalClass.Transducer == 1) //dual
+				if (GlobalClass.Transducer == GlobalClass.TD_LINEAR) //dual
 				{
-					threshOn2 = (int)(threshOn2 / 2);
+					threshOn2 = threshOn2 / 2;
 					if (threshOn2 < 0)
 					{threshOn2 = 0;}
 				}
@@ -596,9 +593,9 @@ namespace synoRix
 
 				// Electrode B Threshold MAX - Byte 13
 				int threshMax2 = GlobalClass.GlobalThreshMax2;
-				if (GlobalClass.Transducer == 1) //dual
+				if (GlobalClass.Transducer == GlobalClass.TD_LINEAR) //dual
 				{
-					threshMax2 = (int)(threshMax2 / 2);
+					threshMax2 = threshMax2 / 2;
 					if (threshMax2 < 0)
 					{threshMax2 = 0;}
 				}
@@ -662,7 +659,7 @@ namespace synoRix
 				GlobalClass.bDataBlock2[4] = System.Convert.ToByte(SignalSel);
 
 				// Mode 45 First Signal Threshold - Byte 5
-				int SigThresh = System.Convert.ToInt32(GlobalClass.GlobalMode45FirstSigThresh);
+				int SigThresh = GlobalClass.GlobalMode45FirstSigThresh;
 				Block2 += SigThresh.ToString("X2");
 				GlobalClass.bDataBlock2[5] = (byte)SigThresh;
 
@@ -675,19 +672,19 @@ namespace synoRix
 				if (GlobalClass.GlobalMode0InvertSignal)
 				{BitInv |= 0x01;} // 00000001
 				
-				byte6 |= (int)BitInv;
+				byte6 |= BitInv;
 				
 				int BitDef = 0; 
 				if (GlobalClass.bDeferredReset)
 				{BitDef |= 0x02;} // 00000010
 				
-				byte6 |= (int)BitDef;
+				byte6 |= BitDef;
 
 				int BitExt = 0; 
 				if (GlobalClass.bExternalControl)
 				{BitExt |= 0x04;} // 00000100				 
 				
-				byte6 |= (int)BitExt;
+				byte6 |= BitExt;
 
 				Block2 += byte6.ToString("X2");
 				GlobalClass.bDataBlock2[6] = (byte)byte6;
@@ -755,7 +752,7 @@ namespace synoRix
 				
 
 				// === Save the Data Blocks on File for Debug
-				string sDataTmp = string.Format("Mode                                     {0}\t(0x{1})\r\n", Mode.ToString().PadLeft(4, ' '), temp.ToString("X2"));
+				string sDataTmp = string.Format("Mode                                     {0}\t(0x{1})\r\n", Mode.ToString().PadLeft(4, ' '), Mode.ToString("X2"));
 				sDataTmp += string.Format("Electrode Selection                      {0}\t(0x{1})\r\n", EMG_sel.ToString().PadLeft(4, ' '), EMG_sel.ToString("X2"));
 				sDataTmp += string.Format("Transducer Type                          {0}\t(0x{1})\r\n\n", curTransducer.ToString().PadLeft(4, ' '), curTransducer.ToString("X2"));
 

@@ -21,10 +21,10 @@ namespace synoRix
                 // Any value above 24 is replaced by 10, so the buttons show Trigger as default and
                 // Tripod as alternate instead of keeping a stale selection. A byte can never be
                 // negative, so only the upper bound matters.
-                if (iOppSec > 24)
-                    iOppSec = 10;
+                if (iOppSec > cOppSec_MAX)
+                    iOppSec = cOppSec_DFT;
                 else if (iOppSec < 0)
-                    iOppSec = 10;
+                    iOppSec = cOppSec_DFT;
 
                 // Setting Checked on one radio button clears its siblings in the same container.
                 // Each case therefore sets exactly one Dft and one Alt button, and the Dft and Alt
@@ -231,10 +231,10 @@ namespace synoRix
                 int iNonOppSec = non_opp_sec;
                 // Values above 24 fall back to 17 = 3 * 5 + 2, which shows Column as default and
                 // Mouse as alternate.
-                if (iNonOppSec > 24)
-                    iNonOppSec = 17;
+                if (iNonOppSec > cNonOppSec_MAX)
+                    iNonOppSec = cNonOppSec_DFT;
                 else if (iNonOppSec < 0)
-                    iNonOppSec = 17;
+                    iNonOppSec = cNonOppSec_DFT;
 
 
                 switch (iNonOppSec)
@@ -430,24 +430,24 @@ namespace synoRix
                         gb_RecordInfo.Visible = false;
 
                     //Update receive status of all variables modified in main interface screen
-                    byte[] bBlk = new byte[16];
+                    byte[] bBlk = new byte[GlobalClass.ciDB1_LEN];
                     // Each block's data starts at offset 3. The copied lengths, 16, 7 and 11,
                     // match the highest index each update method reads, plus one.
-                    Array.Copy(GlobalClass.bBlock1, 3, bBlk, 0, 16);
+                    Array.Copy(GlobalClass.bBlock1, 3, bBlk, 0, GlobalClass.ciDB1_LEN);
 
                     // A failure in block 1 or block 2 returns early. That skips the later blocks,
                     // the panel visibility and the reset of the change and connection flags.
                     if (!bUpdateControlsBlock1(bBlk))
                         return;
 
-                    byte[] bBlk2 = new byte[7];
-                    Array.Copy(GlobalClass.bBlock2, 3, bBlk2, 0, 7);
+                    byte[] bBlk2 = new byte[GlobalClass.ciDB2_LEN];
+                    Array.Copy(GlobalClass.bBlock2, 3, bBlk2, 0, GlobalClass.ciDB2_LEN);
 
                     if (!bUpdateControlsBlock2(bBlk2))
                         return;
 
-                    byte[] bBlk3 = new byte[11];
-                    Array.Copy(GlobalClass.bBlock3, 3, bBlk3, 0, 11);
+                    byte[] bBlk3 = new byte[GlobalClass.ciDB3_LEN];
+                    Array.Copy(GlobalClass.bBlock3, 3, bBlk3, 0, GlobalClass.ciDB3_LEN);
                     // The result of block 3 is not checked, so a failure there still lets the
                     // panels and flags below update.
                     bUpdateControlsBlock3(bBlk3);
@@ -553,16 +553,16 @@ namespace synoRix
                 // other value leaves the previous selection in place.
                 switch (bBlockData[0])
                 {
-                    case 0:
-                    case 1:
-                    case 2:
-                    case 3:
-                        cb_Modes.SelectedIndex = Convert.ToInt16(bBlockData[0]);
+                    case Mode_0:
+                    case Mode_1:
+                    case Mode_2:
+                    case Mode_3:
+                        cb_Modes.SelectedIndex = bBlockData[0];
                         break;
-                    case 4:
+                    case Mode_4:
                         cb_Modes.SelectedIndex = 0;
                         break;
-                    case 5:
+                    case Mode_5:
                         cb_Modes.SelectedIndex = 1;
                         break;
                 }
@@ -613,10 +613,10 @@ namespace synoRix
                 // Speeds are kept in the range 1 to 100. Zero is treated as unset and becomes 100,
                 // not 1. For example, 0 gives 100, 150 gives 100 and 40 stays 40.
                 speedOpen = bBlockData[7];
-                if (speedOpen > 100)
-                    speedOpen = 100;
-                else if (speedOpen < 1)
-                    speedOpen = 100;
+                if (speedOpen > cOpenSpeed_MAX)
+                    speedOpen = cOpenSpeed_DFT;
+                else if (speedOpen < cOpenSpeed_MIN)
+                    speedOpen = cOpenSpeed_DFT;
                 GlobalClass.GlobalOpenSpeed = speedOpen;
             }
             catch { return false; }
@@ -626,10 +626,10 @@ namespace synoRix
             {
                 // Same rule as the opening speed: zero or anything above 100 becomes 100.
                 speedClose = bBlockData[8];
-                if (speedClose > 100)
-                    speedClose = 100;
-                else if (speedClose < 1)
-                    speedClose = 100;
+                if (speedClose > cCloseSpeed_MAX)
+                    speedClose = cCloseSpeed_DFT;
+                else if (speedClose < cCloseSpeed_MIN)
+                    speedClose = cCloseSpeed_DFT;
                 GlobalClass.GlobalCloseSpeed = speedClose;
             }
             catch { return false; }
@@ -650,13 +650,13 @@ namespace synoRix
                 // With the linear transducer, the stored byte is doubled. For example, 127 becomes
                 // 254. A byte of 128 or more doubles past 255 and is replaced by the default 60.
                 GlobalClass.GlobalThreshOn1 = bBlockData[10];
-                if (GlobalClass.Transducer == 1)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
+                if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
                     GlobalClass.GlobalThreshOn1 *= 2;
 
-                if (GlobalClass.GlobalThreshOn1 > 255)
-                    GlobalClass.GlobalThreshOn1 = 60;
+                if (GlobalClass.GlobalThreshOn1 > cElecEaON_MAX)
+                    GlobalClass.GlobalThreshOn1 = cElecEaON_DFT;
                 else if (GlobalClass.GlobalThreshOn1 < 0)
-                    GlobalClass.GlobalThreshOn1 = 60;
+                    GlobalClass.GlobalThreshOn1 = cElecEaON_DFT;
             }
             catch { return false; }
 
@@ -666,13 +666,13 @@ namespace synoRix
                 // Same doubling as On 1, but the fallback is 179. For example, 90 becomes 180 with
                 // the linear board and 200 becomes 400, then 179.
                 GlobalClass.GlobalThreshMax1 = bBlockData[11];
-                if (GlobalClass.Transducer == 1)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
+                if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
                     GlobalClass.GlobalThreshMax1 *= 2;
 
-                if (GlobalClass.GlobalThreshMax1 > 255)
-                    GlobalClass.GlobalThreshMax1 = 179;
+                if (GlobalClass.GlobalThreshMax1 > cElecEaMAX_MAX)
+                    GlobalClass.GlobalThreshMax1 = cElecEaMAX_DFT;
                 else if (GlobalClass.GlobalThreshMax1 < 0)
-                    GlobalClass.GlobalThreshMax1 = 179;
+                    GlobalClass.GlobalThreshMax1 = cElecEaMAX_DFT;
             }
             catch { return false; }
 
@@ -681,13 +681,13 @@ namespace synoRix
             {
                 // Same doubling rule, with a fallback of 60 (cElecEbON_DFT).
                 GlobalClass.GlobalThreshOn2 = bBlockData[12];
-                if (GlobalClass.Transducer == 1)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
+                if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
                     GlobalClass.GlobalThreshOn2 *= 2;
 
-                if (GlobalClass.GlobalThreshOn2 > 255)
-                    GlobalClass.GlobalThreshOn2 = 60;
-                else if (GlobalClass.GlobalThreshOn2 < 0)
-                    GlobalClass.GlobalThreshOn2 = 60;
+                if (GlobalClass.GlobalThreshOn2 > cElecEbON_MAX)
+                    GlobalClass.GlobalThreshOn2 = cElecEbON_DFT;
+                else if (GlobalClass.GlobalThreshOn2 < cElecEbON_MIN)
+                    GlobalClass.GlobalThreshOn2 = cElecEbON_DFT;
             }
             catch { return false; }
 
@@ -696,13 +696,13 @@ namespace synoRix
             {
                 // Same doubling rule, with a fallback of 179 (cElecEbMAX_DFT), as on channel 1.
                 GlobalClass.GlobalThreshMax2 = bBlockData[13];
-                if (GlobalClass.Transducer == 1)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
+                if (GlobalClass.Transducer == GlobalClass.TD_LINEAR)//The linear transducer's range is 0-127; multiply by 2 so the in-use range becomes 0-255
                     GlobalClass.GlobalThreshMax2 *= 2;
 
-                if (GlobalClass.GlobalThreshMax2 > 255)
-                    GlobalClass.GlobalThreshMax2 = 179;
-                else if (GlobalClass.GlobalThreshMax2 < 0)
-                    GlobalClass.GlobalThreshMax2 = 179;
+                if (GlobalClass.GlobalThreshMax2 > cElecEbMAX_MAX)
+                    GlobalClass.GlobalThreshMax2 = cElecEbMAX_DFT;
+                else if (GlobalClass.GlobalThreshMax2 < cElecEbMAX_MIN)
+                    GlobalClass.GlobalThreshMax2 = cElecEbMAX_DFT;
             }
             catch { return false; }
 
@@ -751,19 +751,19 @@ namespace synoRix
             {
                 // Switch-back time is kept in the range 0 to 60. Anything above 60 becomes 0.
                 GlobalClass.GlobalMode15SwBackTime = bBlockData[0];// give a valid number, as old .cfg's are padded with 0's
-                if (GlobalClass.GlobalMode15SwBackTime > 60)
-                    GlobalClass.GlobalMode15SwBackTime = 0;
+                if (GlobalClass.GlobalMode15SwBackTime > cMode12345SwBackTime_MAX)
+                    GlobalClass.GlobalMode15SwBackTime = cMode12345SwBackTime_DFT;
                 else if (GlobalClass.GlobalMode15SwBackTime < 0)
-                    GlobalClass.GlobalMode15SwBackTime = 0;
+                    GlobalClass.GlobalMode15SwBackTime = cMode12345SwBackTime_DFT;
 
                 // Big-endian 16-bit value: high byte first. For example, 0x03, 0xE8 gives 3 * 256
                 // + 232 = 1000. The valid range is 50 to 2000, and anything else becomes 1000.
                 GlobalClass.GlobalMode14SwTimeLim = (bBlockData[1]) << 8;
                 GlobalClass.GlobalMode14SwTimeLim += bBlockData[2];
-                if (GlobalClass.GlobalMode14SwTimeLim > 2000)//out of range - use default
-                    GlobalClass.GlobalMode14SwTimeLim = 1000;
-                else if (GlobalClass.GlobalMode14SwTimeLim < 50)//out of range - use default
-                    GlobalClass.GlobalMode14SwTimeLim = 1000;
+                if (GlobalClass.GlobalMode14SwTimeLim > ccMode1234SwTimeLimit_MAX)//out of range - use default
+                    GlobalClass.GlobalMode14SwTimeLim = ccMode1234SwTimeLimit_DFT;
+                else if (GlobalClass.GlobalMode14SwTimeLim < ccMode1234SwTimeLimit_MIN)//out of range - use default
+                    GlobalClass.GlobalMode14SwTimeLim = ccMode1234SwTimeLimit_DFT;
 
                 /*BYTE 0x510: Default: Disabled (0)
                    If the handle supports the Myonik myosignal algorithm, then @510 is
@@ -821,62 +821,62 @@ namespace synoRix
             {
                 // Open dwell is kept in the range 10 to 100. Anything else becomes 50.
                 GlobalClass.GlobalMode1OpenDwellTime = bBlockData[0];
-                if (GlobalClass.GlobalMode1OpenDwellTime > 100)//out of range - use default
-                    GlobalClass.GlobalMode1OpenDwellTime = 50;
-                else if (GlobalClass.GlobalMode1OpenDwellTime < 10)//out of range - use default
-                    GlobalClass.GlobalMode1OpenDwellTime = 50;
+                if (GlobalClass.GlobalMode1OpenDwellTime > cMode1LODwellTime_MAX)//out of range - use default
+                    GlobalClass.GlobalMode1OpenDwellTime = cMode1LODwellTime_DFT;
+                else if (GlobalClass.GlobalMode1OpenDwellTime < cMode1LODwellTime_MIN)//out of range - use default
+                    GlobalClass.GlobalMode1OpenDwellTime = cMode1LODwellTime_DFT;
 
                 // For example, 0x01, 0x5E gives 256 + 94 = 350, which is the default. The valid
                 // range is 50 to 500, and anything else becomes 350.
                 GlobalClass.GlobalMode1CloseDwellTime = (bBlockData[1]) << 8;
                 GlobalClass.GlobalMode1CloseDwellTime += bBlockData[2];
-                if (GlobalClass.GlobalMode1CloseDwellTime > 500)//out of range - use default
-                    GlobalClass.GlobalMode1CloseDwellTime = 350;
-                else if (GlobalClass.GlobalMode1CloseDwellTime < 50)//out of range - use default
-                    GlobalClass.GlobalMode1CloseDwellTime = 350;
+                if (GlobalClass.GlobalMode1CloseDwellTime > cMode1HIDwellTime_MAX)//out of range - use default
+                    GlobalClass.GlobalMode1CloseDwellTime = cMode1HIDwellTime_DFT;
+                else if (GlobalClass.GlobalMode1CloseDwellTime < cMode1HIDwellTime_MIN)//out of range - use default
+                    GlobalClass.GlobalMode1CloseDwellTime = cMode1HIDwellTime_DFT;
 
                 // A single byte already lies within 0 to 255, so the stored byte is always kept.
                 GlobalClass.GlobalMode2DwellThresh = bBlockData[3];
-                if (GlobalClass.GlobalMode2DwellThresh > 255)//out of range - use default
-                    GlobalClass.GlobalMode2DwellThresh = 50;
-                else if (GlobalClass.GlobalMode2DwellThresh < 0)//out of range - use default
-                    GlobalClass.GlobalMode2DwellThresh = 50;
+                if (GlobalClass.GlobalMode2DwellThresh > cMode2MinDwellThresh_MAX)//out of range - use default
+                    GlobalClass.GlobalMode2DwellThresh = cMode2MinDwellThresh_DFT;
+                else if (GlobalClass.GlobalMode2DwellThresh < cMode2MinDwellThresh_MIN)//out of range - use default
+                    GlobalClass.GlobalMode2DwellThresh = cMode2MinDwellThresh_DFT;
 
                 GlobalClass.GlobalMode2DwellTime = bBlockData[4];
-                if (GlobalClass.GlobalMode2DwellTime > 255)//out of range - use default
-                    GlobalClass.GlobalMode2DwellTime = 50;
-                else if (GlobalClass.GlobalMode2DwellTime < 0)//out of range - use default
-                    GlobalClass.GlobalMode2DwellTime = 50;
+                if (GlobalClass.GlobalMode2DwellTime > cMode2MaxDwellTime_MAX)//out of range - use default
+                    GlobalClass.GlobalMode2DwellTime = cMode2MaxDwellTime_DFT;
+                else if (GlobalClass.GlobalMode2DwellTime < cMode2MaxDwellTime_MIN)//out of range - use default
+                    GlobalClass.GlobalMode2DwellTime = cMode2MaxDwellTime_DFT;
 
                 // The valid range is 50 to 2000. Values outside it become 50, the lower bound
                 // itself, not a midpoint.
                 GlobalClass.GlobalMode3DirChangeTime = (bBlockData[5]) << 8;
                 GlobalClass.GlobalMode3DirChangeTime += bBlockData[6];
-                if (GlobalClass.GlobalMode3DirChangeTime > 2000)//out of range - use default
-                    GlobalClass.GlobalMode3DirChangeTime = 50;
-                else if (GlobalClass.GlobalMode3DirChangeTime < 50)//out of range - use default
-                    GlobalClass.GlobalMode3DirChangeTime = 50;
+                if (GlobalClass.GlobalMode3DirChangeTime > cMode3DirChange_MAX)//out of range - use default
+                    GlobalClass.GlobalMode3DirChangeTime = cMode3DirChange_DFT;
+                else if (GlobalClass.GlobalMode3DirChangeTime < cMode3DirChange_MIN)//out of range - use default
+                    GlobalClass.GlobalMode3DirChangeTime = cMode3DirChange_DFT;
 
                 // Both cocontraction thresholds are single bytes, so they are always kept as read.
                 GlobalClass.GlobalCoconThreshold1 = bBlockData[7];
-                if (GlobalClass.GlobalCoconThreshold1 > 255)//out of range - use default
-                    GlobalClass.GlobalCoconThreshold1 = 128;
-                else if (GlobalClass.GlobalCoconThreshold1 < 0)//out of range - use default
-                    GlobalClass.GlobalCoconThreshold1 = 128;
+                if (GlobalClass.GlobalCoconThreshold1 > cMode5EaCoCon_MAX)//out of range - use default
+                    GlobalClass.GlobalCoconThreshold1 = cMode5EaCoCon_DFT;
+                else if (GlobalClass.GlobalCoconThreshold1 < cMode5EaCoCon_MIN)//out of range - use default
+                    GlobalClass.GlobalCoconThreshold1 = cMode5EaCoCon_DFT;
 
                 GlobalClass.GlobalCoconThreshold2 = bBlockData[8];
-                if (GlobalClass.GlobalCoconThreshold2 > 255)//out of range - use default
-                    GlobalClass.GlobalCoconThreshold2 = 128;
-                else if (GlobalClass.GlobalCoconThreshold2 < 0)//out of range - use default
-                    GlobalClass.GlobalCoconThreshold2 = 128;
+                if (GlobalClass.GlobalCoconThreshold2 > cMode5EbCoCon_MAX)//out of range - use default
+                    GlobalClass.GlobalCoconThreshold2 = cMode5EbCoCon_DFT;
+                else if (GlobalClass.GlobalCoconThreshold2 < cMode5EbCoCon_MIN)//out of range - use default
+                    GlobalClass.GlobalCoconThreshold2 = cMode5EbCoCon_DFT;
 
                 // Two bytes combined big-endian. For example, 0x00, 0x50 gives 80, the default.
                 // The combined value always falls within 0 to 65535.
                 GlobalClass.GlobalCoconSpace = (bBlockData[9] << 8) + bBlockData[10];
-                if (GlobalClass.GlobalCoconSpace > 65535)//out of range - use default
-                    GlobalClass.GlobalCoconSpace = 80;
-                else if (GlobalClass.GlobalCoconSpace < 0)//out of range - use default
-                    GlobalClass.GlobalCoconSpace = 80;
+                if (GlobalClass.GlobalCoconSpace > cMode5CoConTimeLim_MAX)//out of range - use default
+                    GlobalClass.GlobalCoconSpace = cMode5CoConTimeLim_DFT;
+                else if (GlobalClass.GlobalCoconSpace < cMode5CoConTimeLim_MIN)//out of range - use default
+                    GlobalClass.GlobalCoconSpace = cMode5CoConTimeLim_DFT;
             }
             catch { return false; }
             // Repaints the form once after all three blocks have been applied.

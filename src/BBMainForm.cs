@@ -757,9 +757,9 @@ namespace synoRix
                 // mode value, while the single-site setup is given the index.
                 int i = GlobalClass.GlobalMode;
 
-                if (i >= 4)
+                if (i >= Mode_4)
                 {
-                    i -= 4;
+                    i -= Mode_4;
                     vSetDualSiteComboOptions(GlobalClass.GlobalMode);
                 }
                 else
@@ -823,12 +823,12 @@ namespace synoRix
             // options. Any other value hides them.
             switch (GlobalClass.Transducer)
             {
-                case 1: // LTE
+                case GlobalClass.TD_LINEAR: // LTE
                     lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_LinearTrans");
                     btn_ChangeElectrodes.Visible = true;
                     gb_ControlOptions.Visible = true;
                     break;
-                case 2: // FSR
+                case GlobalClass.TD_FSR: // FSR
                     lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_FSR");
                     btn_ChangeElectrodes.Visible = true;
                     gb_ControlOptions.Visible = true;
@@ -854,7 +854,7 @@ namespace synoRix
                 {
                     string sMessage = LocRM.GetString("BBMAIN_ExitSendHand");
 
-                    CustomMessageBox msg = new CustomMessageBox(LocRM.GetString("BBMAIN_ExitSendHand"), LocRM.GetString("BBMAIN_ExitSafe"), LocRM.GetString("BBMAIN_ExitDiscard"), LocRM.GetString("PROGRESS_BtnCancel"));
+                    CustomMessageBox msg = new CustomMessageBox(sMessage, LocRM.GetString("BBMAIN_ExitSafe"), LocRM.GetString("BBMAIN_ExitDiscard"), LocRM.GetString("PROGRESS_BtnCancel"));
 
                     DialogResult dr = msg.ShowDialog();
 

@@ -159,7 +159,7 @@ namespace synoRix {
         private static int _iGripCurrent;                  // Grip Current
         private static int _iMode15SwBackTime;             // Staionary Switch Trigger Release time
         private static int _iMode14SwTimeLim;              // Staionary Switch Trigger Release time
-        private static bool _iMode0InvertSignal;           // bool for Invert Signal false for Trigger
+        private static bool _bMode0InvertSignal;           // bool for Invert Signal false for Trigger
         private static int _iMode1OpenDwellTime;           // Open Dwell Time
         private static int _iMode1CloseDwellTime;          // Close Dwell Time
         private static int _iMode2DwellThresh;             // Threshold for Dwell Time
@@ -371,8 +371,8 @@ namespace synoRix {
 
         public static bool GlobalMode0InvertSignal
         {
-            get { return _iMode0InvertSignal; }
-            set { _iMode0InvertSignal = value; }
+            get { return _bMode0InvertSignal; }
+            set { _bMode0InvertSignal = value; }
         }
 
         public static int GlobalMode1OpenDwellTime

@@ -45,7 +45,7 @@ namespace synoRix
         void vShowState(int state)
         {
             PROGRESS_LblStatus.Text = String.Format("{0}: {1}", LocRM.GetString("PROGRESS_LblStatus"), state);
-            if (state == 16 || state == 36 || state == 60 || state == GlobalClass.PS_DISCONNECT || state == 70 || state == 72)
+            if (state == GlobalClass.PS_WRITE_BLOCKS_OK || state == GlobalClass.PS_READ_BLOCKS_OK || state == GlobalClass.PS_NO_RESPONSE || state == GlobalClass.PS_DISCONNECT || state == GlobalClass.PS_WRITE_BLOCKS_ERROR || state == GlobalClass.PS_READ_BLOCKS_ERROR)
                 Close();
         }
     }
