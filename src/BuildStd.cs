@@ -88,7 +88,7 @@ namespace synoRix
                 }
 
                 // Bluetooth MAC Address
-                if (Coms.Instance.WirelessInterface == 1)
+                if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
                 {
                     // If the connection lookup fails, only the label falls back to "N/A". The
                     // global address keeps its earlier value.

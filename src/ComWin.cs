@@ -635,8 +635,7 @@ namespace synoRix
                 cb_ComList.Enabled = false;
 
                 selectedPortIdx = cb_ComList.SelectedIndex;
-                string pnum = cb_ComList.Items[selectedPortIdx].ToString();
-                string portnum = Coms.Instance.ExtractComString(pnum);
+                string portnum = Coms.Instance.ExtractComString(cb_ComList.Items[selectedPortIdx].ToString());
                 if (portnum != null)
                 {
                     ComPort.PortName = portnum;
@@ -680,7 +679,7 @@ namespace synoRix
         private void vBTConnecting()
         {
             string sDevName = null;
-            string name_addr = null;
+            string sDevAddr = null;
             byte[] macAddr = new byte[6];
             try
             {
@@ -697,9 +696,9 @@ namespace synoRix
                 if ((selectedDeviceIdx != -1) && (Coms.Instance.HandConnections.Count > 0))
                 {
                     sDevName = Coms.Instance.HandConnections[selectedDeviceIdx].DeviceName;
-                    name_addr = Coms.Instance.HandConnections[selectedDeviceIdx].AddressString();
+                    sDevAddr = Coms.Instance.HandConnections[selectedDeviceIdx].AddressString();
                     macAddr = Coms.Instance.HandConnections[selectedDeviceIdx].Address;
-                    string strADVDevInfo = string.Format("Device Name:\t{0}\nDevice Addr:\t{1}\n", sDevName, name_addr);
+                    string strADVDevInfo = string.Format("Device Name:\t{0}\nDevice Addr:\t{1}\n", sDevName, sDevAddr);
 
                     this.sComStatus = String.Format("{0} [{1}]", LocRM.GetString("COMWIN_Connected"), LocRM.GetString("COMWIN_Connecting"));
                     if (iConRetry > 0)
@@ -710,7 +709,7 @@ namespace synoRix
                     btn_Connect.Text = LocRM.GetString("COMWIN_BtnDisconnect");
                     btn_DevScan.Text = LocRM.GetString("COMWIN_BtnDeviceScan");
                     btn_DevScan.Enabled = false;
-                    Coms.Instance.CurDeviceNameAddr = String.Format("{0} - {1}", sDevName, name_addr);
+                    Coms.Instance.CurDeviceNameAddr = String.Format("{0} - {1}", sDevName, sDevAddr);
 
                     // The port list shows only this interface's dongles, so the port is found by its name.
                     ComProperties port = Coms.Instance.COMPORTS.Find(p => p.FullName == cb_ComList.Items[selectedPortIdx].ToString());
@@ -1104,7 +1103,7 @@ namespace synoRix
                     {
                         // For RF, every port matching sRF_Name_BLK is listed, but a port matching
                         // sRF_Name_RED only when its PortStatus is 1.
-                        if ((portname.Contains(GlobalClass.sRF_Name_BLK) || (portname.Contains(GlobalClass.sRF_Name_RED) && (Coms.Instance.COMPORTS[iNdx].PortStatus == 1))))
+                        if ((portname.Contains(GlobalClass.sRF_Name_BLK) || (portname.Contains(GlobalClass.sRF_Name_RED) && (Coms.Instance.COMPORTS[iNdx].PortStatus == (int)ComProperties.ePortStatus.OK))))
                             cb_ComList.Items.Add(portname);
                     }
                 }
@@ -1319,7 +1318,7 @@ namespace synoRix
         /// </summary>
         private void FormSize(int option)
         {
-            int cnt = 3;
+            int iStepDelay = 3;
             int iValue = 0;
             int FH, TFH; //Form Height
             int y;
@@ -1343,7 +1342,7 @@ namespace synoRix
                     // DoEvents repaints each step, but it also lets queued clicks and timer ticks
                     // run in the middle of the animation.
                     System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(cnt);
+                    System.Threading.Thread.Sleep(iStepDelay);
                 }
                 // The 5 px steps can stop short of Form_Height_Start, so the final height is set
                 // exactly.
@@ -1387,7 +1386,7 @@ namespace synoRix
 
                     Location = new System.Drawing.Point(Location.X, y);
                     System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(cnt);
+                    System.Threading.Thread.Sleep(iStepDelay);
                 }
 
             }

@@ -86,8 +86,8 @@ namespace synoRix
 
 			// Replaces the designer's sample texts with disconnected defaults before the first
 			// tick.
-			BBMainFormHand_DisconnectedEventHandler(this, null);
-			Coms.Instance.HandDisconnectedEvent += new Coms.HandDisconnectedEventHandler(BBMainFormHand_DisconnectedEventHandler);
+			Hand_DisconnectedEventHandler(this, null);
+			Coms.Instance.HandDisconnectedEvent += new Coms.HandDisconnectedEventHandler(Hand_DisconnectedEventHandler);
 
 			// 0 is no interface, so the first tick names the current one and sizes the form for it.
 			prev_interface = 0;
@@ -98,10 +98,10 @@ namespace synoRix
 		{
 			// A fresh delegate still unsubscribes, because delegates compare equal by target and
 			// method.
-			Coms.Instance.HandDisconnectedEvent -= new Coms.HandDisconnectedEventHandler(BBMainFormHand_DisconnectedEventHandler);
+			Coms.Instance.HandDisconnectedEvent -= new Coms.HandDisconnectedEventHandler(Hand_DisconnectedEventHandler);
 		}
 
-		private void BBMainFormHand_DisconnectedEventHandler(object sender, Coms.HandDisconnectedEventArgs e)
+		private void Hand_DisconnectedEventHandler(object sender, Coms.HandDisconnectedEventArgs e)
 		{
 			// The event may be raised off the UI thread, so labels are updated through
 			// BeginInvoke. Load also calls this directly with null args, which the lambda never
@@ -138,11 +138,11 @@ namespace synoRix
 				lbl_ComName.Text = Coms.Instance.CurPortName;
 				lbl_ComStatus.Text = "COMPORT OPEN";
 
-				if (Coms.Instance.WirelessInterface== 1)
+				if (Coms.Instance.WirelessInterface== Coms.WI_BT_DONGLE)
 				{
 					lbl_USBName.Text = GlobalClass.sBluetooth_Name;
 				}
-				else if (Coms.Instance.WirelessInterface == 2)
+				else if (Coms.Instance.WirelessInterface == Coms.WI_RF_DONGLE)
 				{
 					lbl_USBName.Text = "USB Serial Port";
 				}
@@ -157,7 +157,7 @@ namespace synoRix
 			// Any interface other than 1 counts as the RF dongle and shrinks the form.
 			if (Coms.Instance.WirelessInterface != prev_interface)
 			{
-				if (Coms.Instance.WirelessInterface== 1)
+				if (Coms.Instance.WirelessInterface== Coms.WI_BT_DONGLE)
 				{
 					lbl_Interface.Text = "Bluetooth Dongle";
 					vGrowShrinkForm(GROW);
@@ -177,7 +177,7 @@ namespace synoRix
 			int i, Num_Ports = 0;
 			for (i = 0; i < Coms.Instance.COMPORTS.Count; i++)
 			{
-				if (Coms.Instance.COMPORTS[i].PortStatus == 1)
+				if (Coms.Instance.COMPORTS[i].PortStatus == (int)ComProperties.ePortStatus.OK)
 				{
 					++Num_Ports;
 				}
@@ -214,12 +214,12 @@ namespace synoRix
 				bool boFound = false;
 				// Only the first connected hand in the list is shown.
 				lock (Coms.Instance.HandConnections)
-				foreach (BionicHand y in Coms.Instance.HandConnections)
+				foreach (BionicHand h in Coms.Instance.HandConnections)
 				{
-					if (y.Connected == true)
+					if (h.Connected == true)
 					{
-						lbl_Bebionic.Text = y.DeviceName;
-						lbl_BTAddr.Text = y.AddressString();
+						lbl_Bebionic.Text = h.DeviceName;
+						lbl_BTAddr.Text = h.AddressString();
 						boFound = true;
 						break;
 					}
@@ -231,7 +231,7 @@ namespace synoRix
 					lbl_BTAddr.Text = "N/A";
 				}
 			}
-			else if (Coms.Instance.WirelessInterface == 1)
+			else if (Coms.Instance.WirelessInterface == Coms.WI_BT_DONGLE)
 			{
 				if (!Coms.Instance.boScanning && !Coms.Instance.boConnectedToHand)
 				{
@@ -271,7 +271,7 @@ namespace synoRix
 		/// </summary>
 		private void vGrowShrinkForm(int option)
 		{
-			int Offset = 4;
+			int iStepDelay = 4;
 			if (option == SHRINK)
 			{
 				lbl_EcepLbl.Text = "Parse Errors:";
@@ -279,7 +279,7 @@ namespace synoRix
 				{
 					this.Size = new Size(Width, i);
 					Application.DoEvents();
-					Thread.Sleep(Offset);
+					Thread.Sleep(iStepDelay);
 				}
 				this.Size = new Size(Width, Form_Height_Midway);
 			}
@@ -290,7 +290,7 @@ namespace synoRix
 				{
 					this.Size = new Size(Width, i);
 					Application.DoEvents();
-					Thread.Sleep(Offset);
+					Thread.Sleep(iStepDelay);
 				}
 				this.Size = new Size(Width, Form_Height_End);
 			}

@@ -128,7 +128,7 @@ namespace synoRix
         {
             // Seconds flag is 1 (STY_INCL_SECS), so the stamp carries seconds and milliseconds,
             // e.g. "[14:05:09:123] ".
-            String sTimeToWrite = "[" + sGetTimeAsString(STY_SEMI_COLON, 1) + "] ";
+            String sTimeToWrite = "[" + sGetTimeAsString(STY_SEMI_COLON, STY_INCL_SECS) + "] ";
             String spacer = "                                                          ";
             int iStrLen = 0;
             int iPad = 0;
@@ -146,11 +146,11 @@ namespace synoRix
             strString = strString + spacer.Substring(0, iPad);
             // Any flag other than iLogTx or iLogRx, including LogNone, is written with the "ER: "
             // prefix.
-            if (iTXorRX == (Int32)synoRix.Logs.iLogTx)
+            if (iTXorRX == iLogTx)
             {
                 sTimeToWrite += "TX: " + strString;
             }
-            else if (iTXorRX == (Int32)synoRix.Logs.iLogRx)
+            else if (iTXorRX == iLogRx)
             {
                 sTimeToWrite += "RX: " + strString;
             }
@@ -248,7 +248,7 @@ namespace synoRix
             sRet = TCT.Hour.ToString("D2") + sFieldSep;
             sRet += TCT.Minute.ToString("D2");
 
-            if (secs == (Int32)STY_INCL_SECS)
+            if (secs == STY_INCL_SECS)
             {
                 // The milliseconds are always joined with ":", whatever the separator, e.g.
                 // "14_05_09:123" with an underscore style.
@@ -323,7 +323,7 @@ namespace synoRix
                         {
                             return false;
                         }
-                        StreamWriter1.WriteLine("\n NEW SESSION [" + sGetTimeAsString(STY_SEMI_COLON, 1) + "]");
+                        StreamWriter1.WriteLine("\n NEW SESSION [" + sGetTimeAsString(STY_SEMI_COLON, STY_INCL_SECS) + "]");
                         StreamWriter1.WriteLine(Coms.Instance.seperator);
                         StreamWriter1.Close();
                     }
@@ -422,7 +422,7 @@ namespace synoRix
                         StreamWriter1.WriteLine(Coms.Instance.seperator + "\n");
                         // The full date and time of the session start is also kept in sDateAndTime
                         // for use elsewhere.
-                        sDateAndTime = sGetDateAsString(STY_FWD_SLASH) + ' ' + sGetTimeAsString(STY_SEMI_COLON, 1);
+                        sDateAndTime = sGetDateAsString(STY_FWD_SLASH) + ' ' + sGetTimeAsString(STY_SEMI_COLON, STY_INCL_SECS);
                         StreamWriter1.WriteLine("\n\n NEW SESSION [" + sDateAndTime + "]");
                         StreamWriter1.WriteLine(Coms.Instance.seperator);
 

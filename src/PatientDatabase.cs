@@ -62,13 +62,13 @@ namespace synoRix
         {
             InitializeComponent();
 
-            if (bStatus == false)
+            if (bStatus == PD_LOAD)
             {
-                bLoadSaveConfig = false;
+                bLoadSaveConfig = PD_LOAD;
             }
             else
             {
-                bLoadSaveConfig = true;
+                bLoadSaveConfig = PD_SAVE;
             }
         }
 
@@ -86,7 +86,7 @@ namespace synoRix
             lbl_Descrip.Text = LocRM.GetString("PATDB_Description") + ":"; 
             lbl_Search.Text = LocRM.GetString("PATDB_LblSearch") + ":"; 
 
-            if (bLoadSaveConfig == false)
+            if (bLoadSaveConfig == PD_LOAD)
             {
                 btn_LoadSave.Text = LocRM.GetString("PATDB_Load"); 
                 // Enable textboxes for readonly
@@ -196,9 +196,9 @@ namespace synoRix
                     byte[] bPar3 = GlobalClass.bConvertToByteArray(sParam3Vals);
                     byte[] bPar4 = GlobalClass.bConvertToByteArray(sParam4Vals);
 
-                    byte[] bDB1 = new byte[16];
-                    byte[] bDB2 = new byte[7];
-                    byte[] bDB3 = new byte[11];
+                    byte[] bDB1 = new byte[GlobalClass.ciDB1_LEN];
+                    byte[] bDB2 = new byte[GlobalClass.ciDB2_LEN];
+                    byte[] bDB3 = new byte[GlobalClass.ciDB3_LEN];
 
                     // Convert Data Blocks
                     bDB1 = GlobalClass.bConvertStringToByteArray(sDataVals1);
@@ -221,7 +221,7 @@ namespace synoRix
                 // Expand Root Node
                 tv_RecordList.Nodes[0].Expand();
 
-                if (bLoadSaveConfig == false)
+                if (bLoadSaveConfig == PD_LOAD)
                 {
                     // Set focus to Search Textbox
                     tb_Search.Focus();
@@ -301,13 +301,12 @@ namespace synoRix
                 // The whole document is encrypted and written back, replacing the file, so there
                 // is no partial update.
                 TelroTec en = new TelroTec();
-                string s3 = XDoc.InnerXml;
-                string s4 = en.EncryptMessage(s3);
+                string sEncryptedXml = en.EncryptMessage(XDoc.InnerXml);
 
                 // Write Data
                 using (StreamWriter outfile = new StreamWriter(sXmlPath + XMLDocFileName))
                 {
-                    outfile.Write(s4);
+                    outfile.Write(sEncryptedXml);
                 }
 
 
@@ -318,7 +317,7 @@ namespace synoRix
                 }
 
                 // Remove node from treeview: the selected one, as a filtered list does not hold the
-                // record at position iRecordNum - 1 (that threw, so a deleted record stayed listed)
+                // record at position iRecordNum - 1
                 tv_RecordList.SelectedNode.Remove();
 
                 // Remove node from dictionary
@@ -357,7 +356,7 @@ namespace synoRix
         {
 
             // No selection handling in save mode
-            if (bLoadSaveConfig == true)
+            if (bLoadSaveConfig == PD_SAVE)
             {
                 return;
             }
@@ -381,7 +380,7 @@ namespace synoRix
                     tb_Name.Text = "";
                     tb_Descrip.Text = "";
                     btn_DeleteRec.Enabled = false;
-                    if (bLoadSaveConfig == false)
+                    if (bLoadSaveConfig == PD_LOAD)
                     {
                         btn_LoadSave.Enabled = false;
                     }
@@ -413,7 +412,7 @@ namespace synoRix
                 iRecordNum = 0;
                 tb_Name.Text = "";
                 tb_Descrip.Text = "";
-                if (bLoadSaveConfig == false)
+                if (bLoadSaveConfig == PD_LOAD)
                 {
                     btn_LoadSave.Enabled = false;
                 }
@@ -431,7 +430,7 @@ namespace synoRix
             System.EventArgs e
             )
         {
-            if (bLoadSaveConfig == false)
+            if (bLoadSaveConfig == PD_LOAD)
             {
                 vLoad();
             }
@@ -456,14 +455,14 @@ namespace synoRix
                 }
 
                 // Check Data Length of Each Data Block
-                int iParam1Data = RecordDatabase.cPatientRec[iRecordNum-1].DataBlock1.Length;
-                int iParam2Data = RecordDatabase.cPatientRec[iRecordNum-1].DataBlock2.Length;
-                int iParam3Data = RecordDatabase.cPatientRec[iRecordNum-1].DataBlock3.Length;
+                int iBlock1Len = RecordDatabase.cPatientRec[iRecordNum-1].DataBlock1.Length;
+                int iBlock2Len = RecordDatabase.cPatientRec[iRecordNum-1].DataBlock2.Length;
+                int iBlock3Len = RecordDatabase.cPatientRec[iRecordNum-1].DataBlock3.Length;
                 
                 // Copy Data to Buffers
-                if (iParam1Data == 16)
+                if (iBlock1Len == GlobalClass.ciDB1_LEN)
                 {
-                    System.Array.Copy(RecordDatabase.cPatientRec[iRecordNum-1].DataBlock1, GlobalClass.bBlock1, 16);
+                    System.Array.Copy(RecordDatabase.cPatientRec[iRecordNum-1].DataBlock1, GlobalClass.bBlock1, GlobalClass.ciDB1_LEN);
                 }
                 else
                 {
@@ -472,9 +471,9 @@ namespace synoRix
                     return;
                 }
 
-                if (iParam2Data == 7)
+                if (iBlock2Len == GlobalClass.ciDB2_LEN)
                 {
-                    System.Array.Copy(RecordDatabase.cPatientRec[iRecordNum-1].DataBlock2, GlobalClass.bBlock2, 7);
+                    System.Array.Copy(RecordDatabase.cPatientRec[iRecordNum-1].DataBlock2, GlobalClass.bBlock2, GlobalClass.ciDB2_LEN);
                 }
                 else
                 {
@@ -483,9 +482,9 @@ namespace synoRix
                     return;
                 }
 
-                if (iParam3Data == 11)
+                if (iBlock3Len == GlobalClass.ciDB3_LEN)
                 {
-                    System.Array.Copy(RecordDatabase.cPatientRec[iRecordNum-1].DataBlock3, GlobalClass.bBlock3, 11);
+                    System.Array.Copy(RecordDatabase.cPatientRec[iRecordNum-1].DataBlock3, GlobalClass.bBlock3, GlobalClass.ciDB3_LEN);
                 }
                 else
                 {
@@ -578,27 +577,22 @@ namespace synoRix
                 XmlDate.InnerText = sDate;
 
                 XmlElement XmlParam1 = XDoc.CreateElement("Parameter1");
-                string sMyString1 = GlobalClass.sConvertToString(GlobalClass.bParam1);
-                XmlParam1.InnerText = sMyString1;
+                XmlParam1.InnerText = GlobalClass.sConvertToString(GlobalClass.bParam1);
                 XmlElement XmlParam2 = XDoc.CreateElement("Parameter2");
-                string sMyString2 = GlobalClass.sConvertToString(GlobalClass.bParam2);
-                XmlParam2.InnerText = sMyString2;
+                XmlParam2.InnerText = GlobalClass.sConvertToString(GlobalClass.bParam2);
                 XmlElement XmlParam3 = XDoc.CreateElement("Parameter3");
-                string sMyString3 = GlobalClass.sConvertToString(GlobalClass.bParam3);
-                XmlParam3.InnerText = sMyString3;
+                XmlParam3.InnerText = GlobalClass.sConvertToString(GlobalClass.bParam3);
                 XmlElement XmlParam4 = XDoc.CreateElement("Parameter4");
-                string sMyString4 = GlobalClass.sConvertToString(GlobalClass.bParam4);
-                XmlParam4.InnerText = sMyString4;
+                XmlParam4.InnerText = GlobalClass.sConvertToString(GlobalClass.bParam4);
                 XmlElement DataBlock1 = XDoc.CreateElement("DataBlock1");
 
                 string myString1 = null;
 
                 for (int k = 0; k < GlobalClass.bDataBlock1.Length; k++)
                 {
-                    byte myByte1 = GlobalClass.bDataBlock1[k];
                     // Two hex digits per byte, so {0x0A, 0xFF} becomes "0AFF" and an n-byte block
                     // gives 2n characters.
-                    myString1 += myByte1.ToString("X2");
+                    myString1 += GlobalClass.bDataBlock1[k].ToString("X2");
                 }
 
                 DataBlock1.InnerText = myString1;
@@ -608,8 +602,7 @@ namespace synoRix
 
                 for (int k = 0; k < GlobalClass.bDataBlock2.Length; k++)
                 {
-                    byte myByte2 = GlobalClass.bDataBlock2[k];
-                    myString2 += myByte2.ToString("X2");
+                    myString2 += GlobalClass.bDataBlock2[k].ToString("X2");
                 }
 
                 DataBlock2.InnerText = myString2;
@@ -619,8 +612,7 @@ namespace synoRix
 
                 for (int k = 0; k < GlobalClass.bDataBlock3.Length; k++)
                 {
-                    byte myByte3 = GlobalClass.bDataBlock3[k];
-                    myString3 += myByte3.ToString("X2");
+                    myString3 += GlobalClass.bDataBlock3[k].ToString("X2");
                 }
 
                 DataBlock3.InnerText = myString3;
@@ -643,14 +635,14 @@ namespace synoRix
                 XDoc.DocumentElement.AppendChild(XmlPatient);
 
                 // Save File
-                string s3 = XDoc.InnerXml;
+                string sXml = XDoc.InnerXml;
                 TelroTec en = new TelroTec();
-                s3 = en.EncryptMessage(s3);
+                sXml = en.EncryptMessage(sXml);
 
                 // Write Data
                 using (StreamWriter outfile = new StreamWriter(sXmlPath + XMLDocFileName))
                 {
-                    outfile.Write(s3);
+                    outfile.Write(sXml);
                 }
 
                 // Clear Textboxes
@@ -838,9 +830,9 @@ namespace synoRix
                 }
 
                 // Read all Data
-                using (StreamReader outfile = new StreamReader(sXmlPath + XMLDocFileName))
+                using (StreamReader infile = new StreamReader(sXmlPath + XMLDocFileName))
                 {
-                    sXml = outfile.ReadToEnd();
+                    sXml = infile.ReadToEnd();
                 }
 
                 TelroTec en = new TelroTec();
@@ -909,14 +901,14 @@ namespace synoRix
                     doc.Save(writer);
                 }
 
-                string s3 = builder.ToString();
+                string sXml = builder.ToString();
                 TelroTec en = new TelroTec();
-                s3 = en.EncryptMessage(s3);
+                sXml = en.EncryptMessage(sXml);
 
                 // Write Data
                 using (StreamWriter outfile = new StreamWriter(sXmlPath + XMLDocFileName))
                 {
-                    outfile.Write(s3);
+                    outfile.Write(sXml);
                 }
 
                 Logs.SetAllUserAccessRights(sXmlPath + XMLDocFileName);

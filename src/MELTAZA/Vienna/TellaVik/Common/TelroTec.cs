@@ -100,32 +100,32 @@ namespace MELTAZA.Vienna.TellaVik.Common
         }
         public string DecryptMessage(string encryptedBase64)
         {
-            string encryptedMessage = "";
+            string plainMessage = "";
             if (!string.IsNullOrEmpty(password))
             {
-                encryptedMessage = DecryptMessage(encryptedBase64, password);
+                plainMessage = DecryptMessage(encryptedBase64, password);
             }
-            return encryptedMessage;
+            return plainMessage;
         }
 
-        public bool DecryptFile(string encryptedBase64, string password, string palinFile)
+        public bool DecryptFile(string encryptedFile, string password, string plainFile)
         {
             bool ok = true;
             try
             {
                 string encryptedMessage = "";
-                string palinMessage = "";
+                string plainMessage = "";
 
-                using (StreamReader sr = new StreamReader(encryptedBase64))
+                using (StreamReader sr = new StreamReader(encryptedFile))
                 {
                     encryptedMessage = sr.ReadToEnd();
                 }
-                palinMessage = DecryptMessage(encryptedMessage, password);
+                plainMessage = DecryptMessage(encryptedMessage, password);
 
 
-                using (StreamWriter sw = new StreamWriter(palinFile))
+                using (StreamWriter sw = new StreamWriter(plainFile))
                 {
-                    sw.Write(palinMessage);
+                    sw.Write(plainMessage);
                 }
             }
             catch
