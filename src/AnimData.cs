@@ -154,23 +154,22 @@ namespace synoRix
             // Additional constraints on the fingers due to the thumb position.
             if (ThumbPos == true)
             {
-                // These locals shadow the statics of the same name and rescale the frame indices
-                // back to FINGER_MULTIPLICAND units; writes to the real values must go through
-                // AnimData.
-                double Finger1 = AnimData.Finger1 / AnimData.FINGER_MULTIPLICAND;
-                double Finger2 = AnimData.Finger2 / AnimData.FINGER_MULTIPLICAND;
-                double Thumb = AnimData.Thumb / AnimData.FINGER_MULTIPLICAND;
+                // These locals rescale the frame indices back to FINGER_MULTIPLICAND units; writes
+                // to the real values go through AnimData.
+                double dFinger1Scaled = AnimData.Finger1 / AnimData.FINGER_MULTIPLICAND;
+                double dFinger2Scaled = AnimData.Finger2 / AnimData.FINGER_MULTIPLICAND;
+                double dThumbScaled = AnimData.Thumb / AnimData.FINGER_MULTIPLICAND;
 
                 // Finger 1 (IF).
-                if (Thumb >= 3 && Thumb < 4.5 && Finger1 >= 7 && Finger1 <= 8)
+                if (dThumbScaled >= 3 && dThumbScaled < 4.5 && dFinger1Scaled >= 7 && dFinger1Scaled <= 8)
                 {
-                    AnimData.Finger1 = (Thumb * (AnimData.FINGER_MULTIPLICAND * 2.5));
+                    AnimData.Finger1 = (dThumbScaled * (AnimData.FINGER_MULTIPLICAND * 2.5));
                 }
 
 
                 // Finger 2 (MF).
-                if (Thumb >= 3 && Thumb < 4.5 && Finger2 >= 8 && Finger2 <= 9)
-                    AnimData.Finger2 = (Thumb * ((AnimData.FINGER_MULTIPLICAND * 2.5) + 0.8));
+                if (dThumbScaled >= 3 && dThumbScaled < 4.5 && dFinger2Scaled >= 8 && dFinger2Scaled <= 9)
+                    AnimData.Finger2 = (dThumbScaled * ((AnimData.FINGER_MULTIPLICAND * 2.5) + 0.8));
             }
         }
     }

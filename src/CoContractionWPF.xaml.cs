@@ -79,7 +79,7 @@ namespace synoRix
         /// <summary>
         /// Drawing timer period in milliseconds, set from cb_TimerPeriod.
         /// </summary>
-        public int tme;
+        public int iTimerPeriod;
 
         //Serial
         public const bool CONNECTED = true;
@@ -174,12 +174,12 @@ namespace synoRix
             if ((iCocon1 > 102 || iCocon2 > 102 || iThreshOn1 > 102 || iThreshOn2 > 102))
             {
                 cb_Zoom.IsChecked = false;
-                GlobalClass.bZoom = 100;
+                GlobalClass.bZoom = GlobalClass.ELE_NOZOOM;
             }
             else
             {
                 cb_Zoom.IsChecked = true;
-                GlobalClass.bZoom = ciMaxDft;
+                GlobalClass.bZoom = GlobalClass.ELE_ZOOM;
             }
             UpdateEle();
 
@@ -190,7 +190,7 @@ namespace synoRix
 
             //start drawing timer
             cb_TimerPeriod.SelectionChanged += new SelectionChangedEventHandler(cb_TimerPeriod_SelectionChanged);
-            // Selecting index 0 sets tme to 2 ms before any streaming starts.
+            // Selecting index 0 sets iTimerPeriod to 2 ms before any streaming starts.
             cb_TimerPeriod.SelectedIndex = 0;            
             myDispatcherTimer.Tick += new EventHandler(vDrawElectrodeSignals);
             vRegisterComsEvents();
@@ -312,11 +312,11 @@ namespace synoRix
         /// </summary>
         private void ClearEaSignal()
         {
-            UIElement[] abc;
-            abc = new UIElement[grid1.Children.Count];
+            UIElement[] children;
+            children = new UIElement[grid1.Children.Count];
 
-            grid1.Children.CopyTo(abc, 0);
-            foreach (UIElement c in abc)
+            grid1.Children.CopyTo(children, 0);
+            foreach (UIElement c in children)
             {
                 Shape shape = c as Shape;
                 // Matching uses Contains, so any tag that contains "EaLine" is removed. The
@@ -330,11 +330,11 @@ namespace synoRix
 
         private void ClearEbSignal()
         {
-            UIElement[] abc;
-            abc = new UIElement[grid2.Children.Count];
+            UIElement[] children;
+            children = new UIElement[grid2.Children.Count];
 
-            grid2.Children.CopyTo(abc, 0);
-            foreach (UIElement c in abc)
+            grid2.Children.CopyTo(children, 0);
+            foreach (UIElement c in children)
             {
                 Shape shape = c as Shape;
                 if (shape != null && shape.Tag != null && shape.Tag.ToString().Contains("EbLine"))
@@ -350,13 +350,13 @@ namespace synoRix
         /// </summary>
         private void ClearEaON()
         {
-            UIElement[] abc;
-            abc = new UIElement[grid1.Children.Count];
+            UIElement[] children;
+            children = new UIElement[grid1.Children.Count];
 
-            grid1.Children.CopyTo(abc, 0);
+            grid1.Children.CopyTo(children, 0);
 
 
-            foreach (UIElement c in abc)
+            foreach (UIElement c in children)
             {
                 Shape shape = c as Shape;
                 if (shape != null && shape.Tag != null && shape.Tag.ToString().Contains("EaON_Line"))
@@ -368,12 +368,12 @@ namespace synoRix
 
         private void ClearEbON()
         {
-            UIElement[] abc;
-            abc = new UIElement[grid2.Children.Count];
+            UIElement[] children;
+            children = new UIElement[grid2.Children.Count];
 
-            grid2.Children.CopyTo(abc, 0);
+            grid2.Children.CopyTo(children, 0);
 
-            foreach (UIElement c in abc)
+            foreach (UIElement c in children)
             {
                 Shape shape = c as Shape;
                 if (shape != null && shape.Tag != null && shape.Tag.ToString().Contains("EbON_Line"))
@@ -388,13 +388,13 @@ namespace synoRix
         /// </summary>
         private void ClearEaMAX() //Added here to remove Max (all) lines as well
         {
-            UIElement[] abc;
-            abc = new UIElement[grid1.Children.Count];
+            UIElement[] children;
+            children = new UIElement[grid1.Children.Count];
 
-            grid1.Children.CopyTo(abc, 0);
+            grid1.Children.CopyTo(children, 0);
 
 
-            foreach (UIElement c in abc)
+            foreach (UIElement c in children)
             {
                 Shape shape = c as Shape;
                 if (shape != null && shape.Tag != null && shape.Tag.ToString().Contains("EaMAX_Line"))
@@ -406,12 +406,12 @@ namespace synoRix
 
         private void ClearEbMAX() //Added here to remove Max (all) lines as well
         {
-            UIElement[] abc;
-            abc = new UIElement[grid2.Children.Count];
+            UIElement[] children;
+            children = new UIElement[grid2.Children.Count];
 
-            grid2.Children.CopyTo(abc, 0);
+            grid2.Children.CopyTo(children, 0);
 
-            foreach (UIElement c in abc)
+            foreach (UIElement c in children)
             {
                 Shape shape = c as Shape;
                 if (shape != null && shape.Tag != null && shape.Tag.ToString().Contains("EbMAX_Line"))
@@ -433,16 +433,16 @@ namespace synoRix
             switch (cb_TimerPeriod.SelectedIndex.ToString())
             {
                 case "0": //2 ms = 500 Hz
-                    tme = 2;
+                    iTimerPeriod = 2;
                     break;
                 case "1": //18 ms = 55Hz
-                    tme = 18;
+                    iTimerPeriod = 18;
                     break;
                 case "2": //40 ms = 25 Hz
-                    tme = 40;
+                    iTimerPeriod = 40;
                     break;
                 default: //2 ms = 500 Hz
-                    tme = 2;
+                    iTimerPeriod = 2;
                     break;
             }
         }
@@ -468,12 +468,12 @@ namespace synoRix
 
             // With bZoom = 100, a value of 27 gives 255 - 27 = 228, which matches the default XAML
             // margin. With bZoom = 40 it gives 255 - 67 = 188.
-            int iXaxis = ciMaxVal - (int)(EaON.Value * (100.0 / GlobalClass.bZoom));
+            int iYPos = ciMaxVal - (int)(EaON.Value * (100.0 / GlobalClass.bZoom));
             Thickness currentEaOn = RectEaOn.Margin;
-            currentEaOn = new Thickness(currentEaOn.Left, iXaxis, currentEaOn.Right, currentEaOn.Bottom);
+            currentEaOn = new Thickness(currentEaOn.Left, iYPos, currentEaOn.Right, currentEaOn.Bottom);
             RectEaOn.Margin = currentEaOn;
 
-            int x;
+            int iPrcnt;
             // Removing the label and adding it again keeps exactly one copy on the canvas and puts
             // it on top of the other children.
             CoconForm.Children.Remove(onLabel1);
@@ -482,8 +482,8 @@ namespace synoRix
 
             // Converts the raw 0–255 value to a percentage rounded to the nearest whole number.
             // For example, 27 / 255 × 100 = 10.6, plus 0.5 gives 11%.
-            x = (int)((((EaON.Value) / 255) * 100) + cdRound);
-            onLabel1.Content = "ON " + x.ToString() + "%";
+            iPrcnt = (int)((((EaON.Value) / ciMaxVal) * 100) + cdRound);
+            onLabel1.Content = "ON " + iPrcnt.ToString() + "%";
             onLabel1.FontSize = 8;
             onLabel1.Background = Brushes.LightYellow;
 
@@ -495,7 +495,7 @@ namespace synoRix
                 Canvas.SetLeft(coLabel1, 332);
             Canvas.SetLeft(onLabel1, 332);
             // 67 is grid1's Canvas.Top, so the label lines up with the bar.
-            Canvas.SetTop(onLabel1, iXaxis + 67);
+            Canvas.SetTop(onLabel1, iYPos + 67);
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace synoRix
                 }
                 else if (EaON.Value > GlobalClass.GlobalThreshMax1)
                 {
-                    EaON.Value = (double)GlobalClass.GlobalThreshMax1;
+                    EaON.Value = GlobalClass.GlobalThreshMax1;
                 }
 
                 // iOnBuf is 0, so ON may equal CoCo but never exceed it.
@@ -559,17 +559,17 @@ namespace synoRix
                 cb_Zoom.FontWeight = System.Windows.FontWeights.Bold;
             }
 
-            int iXaxis = ciMaxVal - (int)(EbON.Value * (100.0 / GlobalClass.bZoom));
+            int iYPos = ciMaxVal - (int)(EbON.Value * (100.0 / GlobalClass.bZoom));
             Thickness currentEbOn = RectEbOn.Margin;
-            currentEbOn = new Thickness(currentEbOn.Left, iXaxis, currentEbOn.Right, currentEbOn.Bottom);
+            currentEbOn = new Thickness(currentEbOn.Left, iYPos, currentEbOn.Right, currentEbOn.Bottom);
             RectEbOn.Margin = currentEbOn;
 
-            int x;
+            int iPrcnt;
             CoconForm.Children.Remove(onLabel2);
             CoconForm.Children.Add(onLabel2);
 
-            x = (int)((((EbON.Value) / 255) * 100) + cdRound);
-            onLabel2.Content = "ON " + x.ToString() + "%";
+            iPrcnt = (int)((((EbON.Value) / ciMaxVal) * 100) + cdRound);
+            onLabel2.Content = "ON " + iPrcnt.ToString() + "%";
             onLabel2.FontSize = 8;
             onLabel2.Background = Brushes.LightYellow;
 
@@ -578,7 +578,7 @@ namespace synoRix
             else
                 Canvas.SetLeft(coLabel2, 332);
             Canvas.SetLeft(onLabel2, 332);
-            Canvas.SetTop(onLabel2, iXaxis + 323);
+            Canvas.SetTop(onLabel2, iYPos + 323);
 
 
         }
@@ -609,7 +609,7 @@ namespace synoRix
                 }
                 else if (EbON.Value > GlobalClass.GlobalThreshMax2)
                 {
-                    EbON.Value = (double)GlobalClass.GlobalThreshMax2;
+                    EbON.Value = GlobalClass.GlobalThreshMax2;
                 }
 
                 if (EbON.Value > EbCOCON.Value - iOnBuf)  //make sure the ON threshold bar can not upwards exceed CoCon threshold bar, and is less than the threshold max "bubble"
@@ -653,14 +653,14 @@ namespace synoRix
 
             // Uses the same scaling as the ON bar. With bZoom = 100, the default raw value of 40
             // gives a top of 215, which matches the XAML margin.
-            int iXaxis = ciMaxVal - (int)(EaCOCON.Value * (100.0 / GlobalClass.bZoom));
+            int iYPos = ciMaxVal - (int)(EaCOCON.Value * (100.0 / GlobalClass.bZoom));
             Thickness currentEaCOCON = RectEaCOCON.Margin;
-            currentEaCOCON = new Thickness(currentEaCOCON.Left, iXaxis, currentEaCOCON.Right, currentEaCOCON.Bottom);
+            currentEaCOCON = new Thickness(currentEaCOCON.Left, iYPos, currentEaCOCON.Right, currentEaCOCON.Bottom);
             RectEaCOCON.Margin = currentEaCOCON;
 
-            int x;
-            x = (int)((((EaCOCON.Value) / 255) * 100) + cdRound);
-            coLabel1.Content = "CoCo " + x.ToString() + "%";
+            int iPrcnt;
+            iPrcnt = (int)((((EaCOCON.Value) / ciMaxVal) * 100) + cdRound);
+            coLabel1.Content = "CoCo " + iPrcnt.ToString() + "%";
             coLabel1.FontSize = 8;
             coLabel1.Background = Brushes.LightYellow;
 
@@ -671,7 +671,7 @@ namespace synoRix
 
             // The offset is 64 rather than 67, which places this label 3 px higher than the ON
             // label's formula would.
-            Canvas.SetTop(coLabel1, iXaxis + 64);
+            Canvas.SetTop(coLabel1, iYPos + 64);
             Canvas.SetLeft(coLabel1, 332);
         }
 
@@ -683,10 +683,10 @@ namespace synoRix
         {
             try
             {
-                int xx = (int)(EaON.Value + iOnBuf);
-                if (EaCOCON.Value < xx)
+                int iMinCocon = (int)(EaON.Value + iOnBuf);
+                if (EaCOCON.Value < iMinCocon)
                 {
-                    EaCOCON.Value = xx;
+                    EaCOCON.Value = iMinCocon;
                 }
             }
             catch
@@ -724,15 +724,15 @@ namespace synoRix
             CoconForm.Children.Remove(coLabel2);
             CoconForm.Children.Add(coLabel2);
 
-            int iXaxis = ciMaxVal - (int)(EbCOCON.Value * (100.0 / GlobalClass.bZoom));
+            int iYPos = ciMaxVal - (int)(EbCOCON.Value * (100.0 / GlobalClass.bZoom));
             Thickness currentEbCOCON = RectEbCOCON.Margin;
-            currentEbCOCON = new Thickness(currentEbCOCON.Left, iXaxis, currentEbCOCON.Right, currentEbCOCON.Bottom);
+            currentEbCOCON = new Thickness(currentEbCOCON.Left, iYPos, currentEbCOCON.Right, currentEbCOCON.Bottom);
             RectEbCOCON.Margin = currentEbCOCON;
 
 
-            int x;
-            x = (int)((((EbCOCON.Value) / 255) * 100) + cdRound);
-            coLabel2.Content = "CoCo (" + x.ToString() + "%)";
+            int iPrcnt;
+            iPrcnt = (int)((((EbCOCON.Value) / ciMaxVal) * 100) + cdRound);
+            coLabel2.Content = "CoCo (" + iPrcnt.ToString() + "%)";
             coLabel2.FontSize = 8;
             coLabel2.Background = Brushes.LightYellow;
 
@@ -742,7 +742,7 @@ namespace synoRix
                 Canvas.SetLeft(onLabel2, 332);
 
             Canvas.SetLeft(coLabel2, 332);
-            Canvas.SetTop(coLabel2, iXaxis + 321);
+            Canvas.SetTop(coLabel2, iYPos + 321);
         }
 
         /// <summary>
@@ -752,10 +752,10 @@ namespace synoRix
         {
             try
             {
-                int xx = (int)(EbON.Value + iOnBuf);
-                if (EbCOCON.Value < xx)
+                int iMinCocon = (int)(EbON.Value + iOnBuf);
+                if (EbCOCON.Value < iMinCocon)
                 {
-                    EbCOCON.Value = xx;
+                    EbCOCON.Value = iMinCocon;
                 }
 
             }
@@ -785,10 +785,10 @@ namespace synoRix
                 CoConWndTmrSli.Value = 20; //set minimum value to 20, due to limited firmware resources
             }
 
-            int y = (int)CoConWndTmrSli.Value;
-            lbl_CoconTmrLbl.Content = y + "ms";
+            int iCoconWnd = (int)CoConWndTmrSli.Value;
+            lbl_CoconTmrLbl.Content = iCoconWnd + "ms";
 
-            iCoconSpace = y;        //used to save and transfer data
+            iCoconSpace = iCoconWnd;        //used to save and transfer data
             if (Coms.Instance.boConnectedToHand)
             {
                 lbl_Changes.Visibility = System.Windows.Visibility.Visible;
@@ -1074,8 +1074,7 @@ namespace synoRix
             {
                 btn_Start.Content = LocRM.GetString("COCON_Btn_Stop");
                 myDispatcherTimer.Stop();  
-                TimeSpan ts = new TimeSpan(0, 0, 0, 0, tme); //Hours Minutes Seconds Milliseconds
-                myDispatcherTimer.Interval = ts;
+                myDispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, iTimerPeriod); //Hours Minutes Seconds Milliseconds
                 myDispatcherTimer.Start();                
             }));
         }
@@ -1122,7 +1121,7 @@ namespace synoRix
         /// is incremented first), and once it reaches the grid width of 290 the trace is cleared
         /// and the sweep restarts from x = 10.
         /// </summary>
-        private void vDrawElectrodeSignals(object o, EventArgs sender)
+        private void vDrawElectrodeSignals(object sender, EventArgs e)
         {
             // numberEa is both the tick counter and the step added to the X position. Because it
             // grows every tick, the distance between points also grows each tick.

@@ -20,80 +20,80 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:                                                                 // close ring two finger to touch Thumb            
-                    vSimulateElectrode(2);
+                case PREC_CLOSE_FINGERS_CLOSE:                                                                 // close ring two finger to touch Thumb            
+                    vSimulateElectrode(DIR_CLOSE);
                     if (AnimData.Finger2++ >= 79)
                     {
                         AnimData.Finger2 = 79;
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = PREC_CLOSE_THUMB_CLOSE;
                     }
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
                     break;
 
-                case 3:                                                                 // small Thumb adjustment
+                case PREC_CLOSE_THUMB_CLOSE:                                                                 // small Thumb adjustment
                     if (AnimData.Thumb++ > 12)
                     {
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = PREC_CLOSE_INDEX_CLOSE;
                     }
                     break;
 
-                case 2:                                                                 // close index finger enough so ring finger can touch Thumb           
+                case PREC_CLOSE_INDEX_CLOSE:                                                                 // close index finger enough so ring finger can touch Thumb           
                     if (AnimData.Finger1++ > 32)
                     {
-                        ANIM_GRIP_STATE = 6;
+                        ANIM_GRIP_STATE = PREC_CLOSE_INDEX_WAIT;
                         PREC_CLOSE_WAIT_TIMER = 0;
                     }
                     break;
 
-                case 6:                                                                 // wait a little
+                case PREC_CLOSE_INDEX_WAIT:                                                                 // wait a little
                     if (PREC_CLOSE_WAIT_TIMER++ > 5)
                     {
                         PREC_CLOSE_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 4;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = PREC_CLOSE_INDEX_OPEN;
+                        vSimulateElectrode(DIR_OPEN);
                     }
                     break;
 
-                case 4:                                                                 // open index finger 
+                case PREC_CLOSE_INDEX_OPEN:                                                                 // open index finger 
                     if (AnimData.Finger1-- <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = PREC_CLOSE_INDEX_CLOSE;
                         if (PREC_CLOSE_RETRIES++ > 0)
                         {
                             PREC_CLOSE_RETRIES = 0;
-                            ANIM_GRIP_STATE = 5;
-                            vSimulateElectrode(1);
+                            ANIM_GRIP_STATE = PREC_CLOSE_THUMB_OPEN;
+                            vSimulateElectrode(DIR_OPEN);
                         }
                         else
                         {
-                            vSimulateElectrode(2);
+                            vSimulateElectrode(DIR_CLOSE);
                         }
                     }
                     break;
 
-                case 5:                                                                 // open thumb
+                case PREC_CLOSE_THUMB_OPEN:                                                                 // open thumb
                     if (AnimData.Thumb-- <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 7;
+                        ANIM_GRIP_STATE = PREC_CLOSE_THUMB_OPEN_WAIT;
                     }
                     break;
 
-                case 7:                                                                 // wait a little
+                case PREC_CLOSE_THUMB_OPEN_WAIT:                                                                 // wait a little
                     if (PREC_CLOSE_WAIT_TIMER++ > 5)
                     {
                         PREC_CLOSE_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 8;
+                        ANIM_GRIP_STATE = PREC_CLOSE_FINGERS_OPEN;
                     }
                     break;
 
-                case 8:                                                                 // open ring finger
+                case PREC_CLOSE_FINGERS_OPEN:                                                                 // open ring finger
                     if (AnimData.Finger2-- <= 4)
                     {
                         AnimData.Finger2 = 4;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = PREC_CLOSE_FINGERS_CLOSE;
                     }
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
@@ -105,59 +105,59 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:                                                                 // close fingers
-                    vSimulateElectrode(2);
+                case KEY_FINGERS_CLOSE:                                                                 // close fingers
+                    vSimulateElectrode(DIR_CLOSE);
                     if (AnimData.Finger1++ >= 40)
                     {
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = KEY_THUMB_CLOSE;
                     }
                     AnimData.Finger2 = AnimData.Finger1;
                     AnimData.Finger3 = AnimData.Finger1;
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 2:                                                                 // close thumb
+                case KEY_THUMB_CLOSE:                                                                 // close thumb
                     if (AnimData.Thumb++ >= 17)
                     {
-                        ANIM_GRIP_STATE = 3;
-                        vSimulateElectrode(0);
+                        ANIM_GRIP_STATE = KEY_CLOSE_WAIT;
+                        vSimulateElectrode(DIR_NONE);
                     }
                     break;
 
-                case 3:                                                                 // wait a little
+                case KEY_CLOSE_WAIT:                                                                 // wait a little
                     if (KEY_CLOSE_WAIT_TIMER++ > 14)
                     {
                         KEY_CLOSE_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 4;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = KEY_THUMB_OPEN;
+                        vSimulateElectrode(DIR_OPEN);
                     }
                     break;
 
-                case 4:                                                                 // open thumb
+                case KEY_THUMB_OPEN:                                                                 // open thumb
                     if (AnimData.Thumb-- <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = KEY_FINGERS_OPEN;
                     }
                     break;
 
-                case 5:                                                                 // open fingers
+                case KEY_FINGERS_OPEN:                                                                 // open fingers
                     if (AnimData.Finger1-- <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 6;
-                        vSimulateElectrode(0);
+                        ANIM_GRIP_STATE = KEY_OPEN_WAIT;
+                        vSimulateElectrode(DIR_NONE);
                     }
                     AnimData.Finger2 = AnimData.Finger1;
                     AnimData.Finger3 = AnimData.Finger1;
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 6:                                                                 // wait a little
+                case KEY_OPEN_WAIT:                                                                 // wait a little
                     if (KEY_OPEN_WAIT_TIMER++ > 14)
                     {
                         KEY_OPEN_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = KEY_FINGERS_CLOSE;
                     }
                     break;
             }
@@ -167,59 +167,59 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:                                                                 // close ring and middle fingers to palm
-                    vSimulateElectrode(2);
+                case FINGER_FINGERS_CLOSE:                                                                 // close ring and middle fingers to palm
+                    vSimulateElectrode(DIR_CLOSE);
                     if (AnimData.Finger2++ >= 79)
                     {
                         AnimData.Finger2 = 79;
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = FINGER_THUMB_CLOSE;
                     }
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
                     break;
 
-                case 2:                                                                 // close thumb
+                case FINGER_THUMB_CLOSE:                                                                 // close thumb
                     AnimData.Thumb += 0.8;
                     if (AnimData.Thumb >= 19)
                     {
-                        ANIM_GRIP_STATE = 3;
-                        vSimulateElectrode(0);
+                        ANIM_GRIP_STATE = FINGER_CLOSE_WAIT;
+                        vSimulateElectrode(DIR_NONE);
                     }
                     break;
 
-                case 3:                                                                 // wait a little
+                case FINGER_CLOSE_WAIT:                                                                 // wait a little
                     if (FINGER_CLOSE_WAIT_TIMER++ > 14)
                     {
                         FINGER_CLOSE_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 4;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = FINGER_THUMB_OPEN;
+                        vSimulateElectrode(DIR_OPEN);
                     }
                     break;
 
-                case 4:                                                                 // open thumb
+                case FINGER_THUMB_OPEN:                                                                 // open thumb
                     if (AnimData.Thumb-- <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = FINGER_FINGERS_OPEN;
                     }
                     break;
 
-                case 5:                                                                 // open fingers
+                case FINGER_FINGERS_OPEN:                                                                 // open fingers
                     if (AnimData.Finger2-- <= 4)
                     {
                         AnimData.Finger2 = 4;
-                        ANIM_GRIP_STATE = 6;
-                        vSimulateElectrode(0);
+                        ANIM_GRIP_STATE = FINGER_OPEN_WAIT;
+                        vSimulateElectrode(DIR_NONE);
                     }
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
                     break;
 
-                case 6:                                                                 // wait a little
+                case FINGER_OPEN_WAIT:                                                                 // wait a little
                     if (FINGER_OPEN_WAIT_TIMER++ > 14)
                     {
                         FINGER_OPEN_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = FINGER_FINGERS_CLOSE;
                     }
                     break;
             }
@@ -229,62 +229,62 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:                                                                 // close little finger to touch Thumb         
-                    vSimulateElectrode(2);
+                case MOUSE_LITTLE_CLOSE:                                                                 // close little finger to touch Thumb         
+                    vSimulateElectrode(DIR_CLOSE);
                     AnimData.Finger4 += 1.6;
                     if (AnimData.Finger4 >= 79)
                     {
                         AnimData.Finger4 = 79;
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = MOUSE_THUMB_CLOSE;
                     }
                     break;
 
-                case 2:                                                                 // small Thumb adjustment
+                case MOUSE_THUMB_CLOSE:                                                                 // small Thumb adjustment
                     AnimData.Thumb++;
                     if (AnimData.Thumb > 17)
                     {
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = MOUSE_INDEX_CLOSE;
                     }
                     break;
 
-                case 3:                                                                 // close index finger         
-                    vSimulateElectrode(2);
+                case MOUSE_INDEX_CLOSE:                                                                 // close index finger         
+                    vSimulateElectrode(DIR_CLOSE);
                     AnimData.Finger1 += 1.6;
                     if (AnimData.Finger1 >= 40)
                     {
-                        ANIM_GRIP_STATE = 4;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = MOUSE_INDEX_OPEN;
+                        vSimulateElectrode(DIR_OPEN);
                     }
                     break;
 
-                case 4:                                                                 // open index finger 
+                case MOUSE_INDEX_OPEN:                                                                 // open index finger 
                     AnimData.Finger1 -= 1.6;
                     if (AnimData.Finger1 <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = MOUSE_INDEX_CLOSE;
                         if (MOUSE_CLOSE_RETRIES++ > 0)
                         {
                             MOUSE_CLOSE_RETRIES = 0;
-                            ANIM_GRIP_STATE = 6;
+                            ANIM_GRIP_STATE = MOUSE_THUMB_OPEN;
                         }
                     }
                     break;
 
-                case 6:                                                                 // open thumb
+                case MOUSE_THUMB_OPEN:                                                                 // open thumb
                     if (AnimData.Thumb-- <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 7;
+                        ANIM_GRIP_STATE = MOUSE_LITTLE_OPEN;
                     }
                     break;
 
-                case 7:                                                                 // open little finger
+                case MOUSE_LITTLE_OPEN:                                                                 // open little finger
                     AnimData.Finger4 -= 1.6;
                     if (AnimData.Finger4 <= 4)
                     {
                         AnimData.Finger4 = 4;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = MOUSE_LITTLE_CLOSE;
                     }
                     break;
             }
@@ -294,17 +294,17 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:                                                                 // close thumb
+                case COLUMN_THUMB_CLOSE:                                                                 // close thumb
                     AnimData.Thumb += 0.6;
                     if (AnimData.Thumb >= 19)
                     {
                         AnimData.Thumb = 19;
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = COLUMN_FINGERS_CLOSE;
                     }
                     break;
 
-                case 2:                                                                 // close fingers 
-                    vSimulateElectrode(2);
+                case COLUMN_FINGERS_CLOSE:                                                                 // close fingers 
+                    vSimulateElectrode(DIR_CLOSE);
                     AnimData.Finger1++;
                     if (AnimData.Finger1 >= 36)
                     {
@@ -319,12 +319,12 @@ namespace synoRix
                     AnimData.Finger4 = AnimData.Finger2;
                     if ((AnimData.Finger1 == 36) && (AnimData.Finger2 == 79))
                     {
-                        ANIM_GRIP_STATE = 3;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = COLUMN_FINGERS_OPEN;
+                        vSimulateElectrode(DIR_OPEN);
                     }
                     break;
 
-                case 3:                                                                 // open fingers 
+                case COLUMN_FINGERS_OPEN:                                                                 // open fingers 
                     AnimData.Finger1 -= 0.8;
                     if (AnimData.Finger1 <= 4)
                     {
@@ -339,24 +339,24 @@ namespace synoRix
                     AnimData.Finger4 = AnimData.Finger2;
                     if ((AnimData.Finger1 <= 4) && (AnimData.Finger2 <= 4))
                     {
-                        ANIM_GRIP_STATE = 4;
+                        ANIM_GRIP_STATE = COLUMN_THUMB_OPEN;
                     }
                     break;
 
-                case 4:                                                                 // open thumb
+                case COLUMN_THUMB_OPEN:                                                                 // open thumb
                     AnimData.Thumb -= 0.6;
                     if (AnimData.Thumb <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = COLUMN_OPEN_WAIT;
                     }
                     break;
 
-                case 5:                                                                 // wait a little
-                    if (COLUMN_OPEN_WAIT_TIMER++ > AS_OPEN_ALL_DIGITS)
+                case COLUMN_OPEN_WAIT:                                                                 // wait a little
+                    if (COLUMN_OPEN_WAIT_TIMER++ > 10)
                     {
                         COLUMN_OPEN_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = COLUMN_THUMB_CLOSE;
                     }
                     break;
             }
@@ -366,72 +366,72 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:                                                                 // open and close all digits
-                    vSimulateElectrode(2);
+                case RELAX_FINGERS_CLOSE:                                                                 // open and close all digits
+                    vSimulateElectrode(DIR_CLOSE);
                     AnimData.Finger1++;
                     if (AnimData.Finger1 >= 40)
                     {
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = RELAX_THUMB_CLOSE;
                     }
                     AnimData.Finger2 = AnimData.Finger1;
                     AnimData.Finger3 = AnimData.Finger1;
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 2:                                                                 // inc thumb
+                case RELAX_THUMB_CLOSE:                                                                 // inc thumb
                     AnimData.Thumb += 0.8;
                     if (AnimData.Thumb > 15)
                     {
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = RELAX_WAIT_MID_WAY;
                     }
                     break;
 
-                case 3:                                                                 // pause
+                case RELAX_WAIT_MID_WAY:                                                                 // pause
                         if (RELAX_WAIT_TIMER++ > 7)
                         {
                             RELAX_WAIT_TIMER = 0;
-                            ANIM_GRIP_STATE = 4;
+                            ANIM_GRIP_STATE = RELAX_FINGERS_CLOSE_FULLY;
                         }
                         break;
 
-                case 4:                                                                 // close fingers           
+                case RELAX_FINGERS_CLOSE_FULLY:                                                                 // close fingers           
                     AnimData.Finger1++;
                     if (AnimData.Finger1 >= 79)
                     {
                         AnimData.Finger1 = 79;
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = RELAX_CLOSE_WAIT;
                     }
                     AnimData.Finger2 = AnimData.Finger1;
                     AnimData.Finger3 = AnimData.Finger1;
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 5:                                                                 // pause
+                case RELAX_CLOSE_WAIT:                                                                 // pause
                     if (RELAX_WAIT_TIMER++ > 7)
                     {
                         RELAX_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 6;
+                        ANIM_GRIP_STATE = RELAX_FINGER_OPEN;
                     }
                     break;
 
-                case 6:                                                                 // open fingers
+                case RELAX_FINGER_OPEN:                                                                 // open fingers
                     AnimData.Finger1--;
                     if (AnimData.Finger1 <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 7;
+                        ANIM_GRIP_STATE = RELAX_THUMB_OPEN;
                     }
                     AnimData.Finger2 = AnimData.Finger1;
                     AnimData.Finger3 = AnimData.Finger1;
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 7:                                                                 // open thumbs
+                case RELAX_THUMB_OPEN:                                                                 // open thumbs
                     AnimData.Thumb -= 0.8;
                     if (AnimData.Thumb <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = RELAX_FINGERS_CLOSE;
                     }
                     break;
             }
@@ -439,12 +439,12 @@ namespace synoRix
 
         private void vSimulateElectrode(int dir)
         {
-            if (dir == 1)
+            if (dir == DIR_OPEN)
             {
                 VuMeter_Level_1 = 40;
                 VuMeter_Level_2 = 0;
             }
-            else if (dir == 2)
+            else if (dir == DIR_CLOSE)
             {
                 VuMeter_Level_1 = 0;
                 VuMeter_Level_2 = 40;
@@ -651,34 +651,34 @@ namespace synoRix
             {
                 case AS_OPEN_ALL_DIGITS:
                     vAnimate_OpenAllDigits(); break;
-                case 0:
+                case AS_TRIPOD:
                     vAnimate_TripodGrip();
                     break;
-                case 1:
+                case AS_POWER:
                     vAnimate_PowerGrip();
                     break;
-                case 2:
+                case AS_TRIGGER:
                     vAnimate_TriggerGrip();
                     break;
-                case 3:
+                case AS_PREC_OPEN:
                     vAnimate_PrecOpenGrip();
                     break;
-                case 4:
+                case AS_PREC_CLOSE:
                     vAnimate_PrecCloseGrip();
                     break;
-                case 5:
+                case AS_KEY:
                     vAnimate_KeyGrip();
                     break;
-                case 6:
+                case AS_FINGER:
                     vAnimate_FingerPointGrip();
                     break;
-                case 7:
+                case AS_MOUSE:
                     vAnimate_MouseGrip();
                     break;
-                case 8:
+                case AS_COLUMN:
                     vAnimate_ColumnGrip();
                     break;
-                case 9:
+                case AS_RELAXED:
                     vAnimate_RelaxedGrip();
                     break;
             }
@@ -694,7 +694,7 @@ namespace synoRix
         private void tmr_ComsTimer_Tick(System.Object sender, System.EventArgs e)
         {
             iRetryCnt++;
-            if (iRetryCnt > AS_OPEN_ALL_DIGITS)
+            if (iRetryCnt > 10)
             {
                 iRetryCnt = 0;
                 tmr_ComsTimer.Enabled = false;
@@ -705,11 +705,11 @@ namespace synoRix
                 pan_CmdRetry.Visible = false;
                 btn_Cancel.Text = LocRM.GetString("PROGRESS_BtnCancel");
 
-                if (COMS_ANIM_STATE == 2)
+                if (COMS_ANIM_STATE == CAS_START)
                 {
                     lbl_ProgTitle.Text = "Starting Animation...";
                 }
-                else if (COMS_ANIM_STATE == 3)
+                else if (COMS_ANIM_STATE == CAS_STOP)
                 {
                     lbl_ProgTitle.Text = "Stopping Animation...";
                 }
@@ -720,11 +720,11 @@ namespace synoRix
             {
                 pan_CmdRetry.Visible = true;
 
-                if (COMS_ANIM_STATE == 2)
+                if (COMS_ANIM_STATE == CAS_START)
                 {
                     vSendStartAnimationCmd();
                 }
-                else if (COMS_ANIM_STATE == 3)
+                else if (COMS_ANIM_STATE == CAS_STOP)
                 {
                     vSendStopAnimationCmd();
                 }
@@ -737,7 +737,7 @@ namespace synoRix
             {
                 vHandSimDisabled();
                 vSendStartAnimationCmd();
-                COMS_ANIM_STATE = 2;// go to animation state
+                COMS_ANIM_STATE = CAS_START;// go to animation state
                 tmr_ComsTimer.Enabled = true;
             }
             else
@@ -845,10 +845,10 @@ namespace synoRix
                 lbl_ebhi.Top = 99;
             }
 
-            tb_Ea_ON.Maximum = (int)GlobalClass.bZoom;
-            tb_Eb_ON.Maximum = (int)GlobalClass.bZoom;
-            tb_Ea_MAX.Maximum = (int)GlobalClass.bZoom;
-            tb_Eb_Max.Maximum = (int)GlobalClass.bZoom;
+            tb_Ea_ON.Maximum = GlobalClass.bZoom;
+            tb_Eb_ON.Maximum = GlobalClass.bZoom;
+            tb_Ea_MAX.Maximum = GlobalClass.bZoom;
+            tb_Eb_Max.Maximum = GlobalClass.bZoom;
 
             vDrawElecChanA();
             vDrawElecChanB();

@@ -115,9 +115,9 @@ namespace synoRix
             {
                 // The ON threshold is held at slider value 8 or above, and never above the MAX
                 // slider. This keeps ON no greater than MAX for channel A.
-                if (tb_Ea_ON.Value < 8)
+                if (tb_Ea_ON.Value < iOnMin)
                 {
-                    tb_Ea_ON.Value = 8;
+                    tb_Ea_ON.Value = iOnMin;
                 }
                 if (tb_Ea_ON.Value >= tb_Ea_MAX.Value)
                 {
@@ -180,9 +180,9 @@ namespace synoRix
             {
                 // Channel B applies the same minimum of 8 and the same ON <= MAX rule as channel
                 // A.
-                if (tb_Eb_ON.Value < 8)
+                if (tb_Eb_ON.Value < iOnMin)
                 {
-                    tb_Eb_ON.Value = 8;
+                    tb_Eb_ON.Value = iOnMin;
                 }
                 if (tb_Eb_ON.Value >= tb_Eb_Max.Value)
                 {
@@ -383,55 +383,55 @@ namespace synoRix
             // NXT_ANIM_GRIP_PATTERN and NXT_ANIM_GRIP_STATE once all digits are open.
             NXT_ANIM_GRIP_PATTERN = i;
             ANIM_GRIP_PATTERN = AS_OPEN_ALL_DIGITS;
-            ANIM_GRIP_STATE = 1;
+            ANIM_GRIP_STATE = OPEN_FINGERS_THUMB;
             AnimTimer.Enabled = true;
 
             switch (i)
             {
-                case 0:
+                case AS_TRIPOD:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_TripodGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = TRI_INDEX_MIDDLE_CLOSE;
                     break;
-                case 1:
+                case AS_POWER:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_PowerGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = POW_FINGERS_CLOSE;
                     break;
-                case 2:
+                case AS_TRIGGER:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_TriggerGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = TRIG_FINGERS_CLOSE;
                     TRIG_RETRIES = 0;
                     break;
-                case 3:
+                case AS_PREC_OPEN:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_PrecOpenGrip").ToUpper();
                     // The precision-open pattern starts in state 2, which moves the thumb before
                     // the finger.
-                    NXT_ANIM_GRIP_STATE = 2;
+                    NXT_ANIM_GRIP_STATE = PREC_OPEN_THUMB_CLOSE;
                     PREC_OPEN_RETRIES = 0;
                     break;
-                case 4:
+                case AS_PREC_CLOSE:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_PrecCloseGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = PREC_CLOSE_FINGERS_CLOSE;
                     PREC_CLOSE_RETRIES = 0;
                     break;
-                case 5:
+                case AS_KEY:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_KeyGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = KEY_FINGERS_CLOSE;
                     break;
-                case 6:
+                case AS_FINGER:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_FingerPointGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = FINGER_FINGERS_CLOSE;
                     break;
-                case 7:
+                case AS_MOUSE:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_MouseGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = MOUSE_LITTLE_CLOSE;
                     break;
-                case 8:
+                case AS_COLUMN:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_ColumnGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = COLUMN_THUMB_CLOSE;
                     break;
-                case 9:
+                case AS_RELAXED:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_RelaxedGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = RELAX_FINGERS_CLOSE;
                     break;
             }
             // The localized suffix is appended after the switch. An index outside 0 to 9 appends
@@ -453,7 +453,7 @@ namespace synoRix
                 // Stopping the animation also zeroes the simulated signals and redraws both
                 // meters, so no stale level remains.
                 AnimTimer.Enabled = false;
-                vSimulateElectrode(0);
+                vSimulateElectrode(DIR_NONE);
                 vDrawElecChanA();
                 vDrawElecChanB();
             }
@@ -586,9 +586,9 @@ namespace synoRix
         {
             try
             {
-                vConnectionStatusIndicator(false);
-                // GlobalProgressState is set to 64 on disconnect.
-                GlobalClass.GlobalProgressState = 64;
+                vConnectionStatusIndicator(RFSI_DISCONECTED);
+                // GlobalProgressState is set to PS_DISCONNECT on disconnect.
+                GlobalClass.GlobalProgressState = GlobalClass.PS_DISCONNECT;
 
                 btn_ClearMaxLevel.Enabled = true;
                 lbl_AnimGripTitle.Visible = true;
@@ -601,9 +601,9 @@ namespace synoRix
                 // After disconnecting, the simulated hand opens all digits and then runs pattern
                 // 0, which is the tripod grip.
                 ANIM_GRIP_PATTERN = AS_OPEN_ALL_DIGITS;
-                ANIM_GRIP_STATE = 1;
-                NXT_ANIM_GRIP_PATTERN = 0;
-                NXT_ANIM_GRIP_STATE = 1;
+                ANIM_GRIP_STATE = OPEN_FINGERS_THUMB;
+                NXT_ANIM_GRIP_PATTERN = AS_TRIPOD;
+                NXT_ANIM_GRIP_STATE = TRI_INDEX_MIDDLE_CLOSE;
                 AnimTimer.Enabled = true;
        
                 // The handler is detached around the programmatic uncheck so
@@ -624,7 +624,7 @@ namespace synoRix
         {
             try
             {
-                vConnectionStatusIndicator(true);
+                vConnectionStatusIndicator(RFSI_CONNECTED);
 
                 // Peaks are reset on connect so they reflect only the live hand.
                 iHighOn1 = 0;
@@ -860,7 +860,7 @@ namespace synoRix
             switch (ANIM_GRIP_STATE)
             {
 
-                case 1: 
+                case OPEN_FINGERS_THUMB: 
                     AnimData.Finger1--;
                     if (AnimData.Finger1 < 4) { AnimData.Finger1 = 4; }
                     AnimData.Finger2--;
@@ -911,8 +911,8 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:
-                    vSimulateElectrode(2);
+                case TRI_INDEX_MIDDLE_CLOSE:
+                    vSimulateElectrode(DIR_CLOSE);
                     AnimData.Finger1++;
                     AnimData.Finger2++;
                     AnimData.Finger3++;
@@ -942,32 +942,32 @@ namespace synoRix
                         AnimData.Finger2 == 36 &&
                         AnimData.Thumb == 14)
                     {
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = TRI_FINGERS_CLOSE;
                     }
 
                     if (AnimData.Thumb >= 30) { AnimData.Thumb = 29; }
                     break;
 
-                case 2:
+                case TRI_FINGERS_CLOSE:
                     AnimData.Finger3++;
                     AnimData.Finger4++;
 
                     if (AnimData.Finger3 >= 79 && AnimData.Finger4 >= 79 )
                     {
-                        ANIM_GRIP_STATE = 7;
+                        ANIM_GRIP_STATE = TRI_CLOSE_WAIT;
                     }
 
                     break;
 
-                case 7:
-                    if (TRI_WAIT_TIMER++ > AS_OPEN_ALL_DIGITS)
+                case TRI_CLOSE_WAIT:
+                    if (TRI_WAIT_TIMER++ > 10)
                     {
                         TRI_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = TRI_FINGERS_OPEN;
                     }
                     break;
 
-                case 3:
+                case TRI_FINGERS_OPEN:
                     // The two fingers and the thumb open at different rates. For example, fingers
                     // 3 and 4 drop 2.5 per tick, from 79 to 4 in about 30 ticks.
                     AnimData.Finger1 = AnimData.Finger1 - 0.8;
@@ -991,21 +991,21 @@ namespace synoRix
                         AnimData.Thumb = 2;
                     }
                     // Simulate triggering rising edge
-                    vSimulateElectrode(1);
+                    vSimulateElectrode(DIR_OPEN);
 
                     // Equality holds because every value is clamped to exactly 4 or 2 on the way
                     // down.
                     if (AnimData.Finger1 == 4 && AnimData.Finger2 == 4 && AnimData.Finger3 == 4 && AnimData.Finger4 == 4 && AnimData.Thumb == 2)
                     {
-                        ANIM_GRIP_STATE = 6;
+                        ANIM_GRIP_STATE = TRI_OPEN_WAIT;
                     }
                     break;
 
-                case 6:
+                case TRI_OPEN_WAIT:
                     if (TRI_WAIT_TIMER++ > 14)
                     {
                         TRI_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = TRI_INDEX_MIDDLE_CLOSE;
                     }
                     break;
 
@@ -1020,55 +1020,55 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:
-                    vSimulateElectrode(2);
+                case POW_FINGERS_CLOSE:
+                    vSimulateElectrode(DIR_CLOSE);
                     AnimData.Finger1++;
                     if (AnimData.Finger1 >= 80)
                     {
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = POW_THUMB_CLOSE;
                     }
                     break;
 
-                case 2:
+                case POW_THUMB_CLOSE:
                     // The thumb moves 0.8 per tick, so the move from 2 to 30 takes 35 ticks.
                     AnimData.Thumb = AnimData.Thumb + 0.8;
                     if (AnimData.Thumb >= 30)
                     {
-                        ANIM_GRIP_STATE = 3;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = POW_CLOSE_WAIT;
+                        vSimulateElectrode(DIR_OPEN);
                     }
                     break;
 
-                case 3:
-                    if (POW_WAIT_TIMER++ > AS_OPEN_ALL_DIGITS)
+                case POW_CLOSE_WAIT:
+                    if (POW_WAIT_TIMER++ > 10)
                     {
                         POW_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 4;
+                        ANIM_GRIP_STATE = POW_THUMB_OPEN;
                     }
                     break;
 
-                case 4:
+                case POW_THUMB_OPEN:
                     AnimData.Thumb = AnimData.Thumb - 0.8;
                     if (AnimData.Thumb <= 2)
                     {
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = POW_FINGERS_OPEN;
                     }
                     break;
 
-                case 5:
+                case POW_FINGERS_OPEN:
                     AnimData.Finger1--;
                     if (AnimData.Finger1 <= 4)
                     {
-                        ANIM_GRIP_STATE = 6;
-                        vSimulateElectrode(2);
+                        ANIM_GRIP_STATE = POW_OPEN_WAIT;
+                        vSimulateElectrode(DIR_CLOSE);
                     }
                     break;
 
-                case 6:
-                    if (POW_WAIT_TIMER++ > AS_OPEN_ALL_DIGITS)
+                case POW_OPEN_WAIT:
+                    if (POW_WAIT_TIMER++ > 10)
                     {
                         POW_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = POW_FINGERS_CLOSE;
                     }
                     break;
 
@@ -1090,73 +1090,73 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:
-                    vSimulateElectrode(2);
+                case TRIG_FINGERS_CLOSE:
+                    vSimulateElectrode(DIR_CLOSE);
                     AnimData.Finger2++;
                     if (AnimData.Finger2 >= 79)
                     {
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = TRIG_THUMB_CLOSE;
                     }
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
                     break;
 
-                case 2:
+                case TRIG_THUMB_CLOSE:
                     AnimData.Thumb++;
-                    if (AnimData.Thumb >= 29) { ANIM_GRIP_STATE = 3; }
+                    if (AnimData.Thumb >= 29) { ANIM_GRIP_STATE = TRIG_INDEX_CLOSE; }
 
                     break;
 
-                case 3:
+                case TRIG_INDEX_CLOSE:
                     AnimData.Finger1 = AnimData.Finger1 + 1.2;
                     if (AnimData.Finger1 >= 46)
                     {
-                        ANIM_GRIP_STATE = 4;
+                        ANIM_GRIP_STATE = TRIG_INDEX_OPEN;
                         // Simulate a rising edge
-                        vSimulateElectrode(1);
+                        vSimulateElectrode(DIR_OPEN);
                         break;
                     }
                     break;
 
-                case 4:
+                case TRIG_INDEX_OPEN:
                     AnimData.Finger1 = AnimData.Finger1 - 1.2;
                     if (AnimData.Finger1 < 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = TRIG_INDEX_CLOSE;
                         // The post-increment makes the first pass through this branch return to
                         // state 3 and the second pass move on. This gives two index flicks per
                         // cycle.
                         if (TRIG_RETRIES++ > 0)
                         {
                             TRIG_RETRIES = 0;
-                            ANIM_GRIP_STATE = 5;
+                            ANIM_GRIP_STATE = TRIG_THUMB_OPEN;
 
                             // Simulate a rising edge
-                            vSimulateElectrode(1);
+                            vSimulateElectrode(DIR_OPEN);
 
                             break;
                         }
-                        vSimulateElectrode(2);
+                        vSimulateElectrode(DIR_CLOSE);
 
                     }
                     break;
 
-                case 5:
+                case TRIG_THUMB_OPEN:
                     AnimData.Thumb--;
                     if (AnimData.Thumb < 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 6;
+                        ANIM_GRIP_STATE = TRIG_FINGERS_OPEN;
                     }
                     break;
 
-                case 6:
+                case TRIG_FINGERS_OPEN:
                     AnimData.Finger2 = AnimData.Finger2 - 1;
                     if (AnimData.Finger2 < 4)
                     {
                         AnimData.Finger2 = 4;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = TRIG_FINGERS_CLOSE;
                     }
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
@@ -1171,67 +1171,67 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 2:
-                    vSimulateElectrode(2);
+                case PREC_OPEN_THUMB_CLOSE:
+                    vSimulateElectrode(DIR_CLOSE);
                     // The post-increment compares the old value, so the thumb stops one step past
                     // 12.
                     if (AnimData.Thumb++ > 12)
                     {
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = PREC_OPEN_INDEX_CLOSE;
                     }
                     break;
 
-                case 1:
+                case PREC_OPEN_INDEX_CLOSE:
                     if (AnimData.Finger1++ > 32)
                     {
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = PREC_OPEN_INDEX_WAIT;
                     }
                     break;
 
-                case 5:
+                case PREC_OPEN_INDEX_WAIT:
                     if (PREC_OPEN_WAIT_TIMER++ > 5)
                     {
                         PREC_OPEN_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 3;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = PREC_OPEN_INDEX_OPEN;
+                        vSimulateElectrode(DIR_OPEN);
                     }
                     break;
 
-                case 3:
+                case PREC_OPEN_INDEX_OPEN:
                     // The old value is tested, so the finger passes 4 by one step before being
                     // clamped back to 4.
                     if (AnimData.Finger1-- <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = PREC_OPEN_INDEX_CLOSE;
                         // As with the trigger grip, the finger opens and closes twice before the
                         // thumb releases.
                         if (PREC_OPEN_RETRIES++ > 0)
                         {
                             PREC_OPEN_RETRIES = 0;
-                            ANIM_GRIP_STATE = 4;
-                            vSimulateElectrode(1);
+                            ANIM_GRIP_STATE = PREC_OPEN_THUMB_OPEN;
+                            vSimulateElectrode(DIR_OPEN);
                             break;
                         }
-                        vSimulateElectrode(2);
+                        vSimulateElectrode(DIR_CLOSE);
 
 
                     }
                     break;
 
-                case 4:
+                case PREC_OPEN_THUMB_OPEN:
                     if (AnimData.Thumb-- <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 8;
+                        ANIM_GRIP_STATE = PREC_OPEN_THUMB_OPEN_WAIT;
                     }
                     break;
 
-                case 8:
+                case PREC_OPEN_THUMB_OPEN_WAIT:
                     if (PREC_OPEN_WAIT_TIMER++ > 5)
                     {
                         PREC_OPEN_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = PREC_OPEN_THUMB_CLOSE;
                     }
                     break;
 

@@ -378,12 +378,12 @@ namespace synoRix
             if (tb_Ea_ON.Value <= 40 && tb_Ea_MAX.Value <= 40 && tb_Eb_ON.Value <= 40 && tb_Eb_Max.Value <= 40)
             {
                 cb_Zoom.Checked = true;
-                GlobalClass.bZoom = 40;
+                GlobalClass.bZoom = GlobalClass.ELE_ZOOM;
             }
             else
             {
                 cb_Zoom.Checked = false;
-                GlobalClass.bZoom = 100;
+                GlobalClass.bZoom = GlobalClass.ELE_NOZOOM;
             }
 
             UpdateEle();
@@ -458,7 +458,7 @@ namespace synoRix
 
             AnimData.vResetAllValues();
 
-            if (GlobalClass.bZoom == 40)
+            if (GlobalClass.bZoom == GlobalClass.ELE_ZOOM)
             {
                 cb_Zoom.Checked = true;
             }
@@ -534,8 +534,8 @@ namespace synoRix
                     {
                         // Ask the user whether to send, discard or cancel
                         // -----------------------------------------------------------
-                        CustomMessageBox maskedTextBox =new CustomMessageBox(LocRM.GetString("BBMAIN_ExitSendHand"), LocRM.GetString("BBMAIN_ExitSafe"), LocRM.GetString("BBMAIN_ExitDiscard"), LocRM.GetString("PROGRESS_BtnCancel"));
-                        DialogResult DR = maskedTextBox.ShowDialog();
+                        CustomMessageBox exitMsgBox =new CustomMessageBox(LocRM.GetString("BBMAIN_ExitSendHand"), LocRM.GetString("BBMAIN_ExitSafe"), LocRM.GetString("BBMAIN_ExitDiscard"), LocRM.GetString("PROGRESS_BtnCancel"));
+                        DialogResult DR = exitMsgBox.ShowDialog();
                         // Cancel keeps the form open. Any other result except Yes closes it
                         // without storing or sending anything.
                         if (DR == DialogResult.Cancel)
@@ -765,7 +765,7 @@ namespace synoRix
                 }
                 // The percentage is turned into pixels measured up from the bottom of the bar
                 // area. Example: 25% of a 193 px area is about 48 px above the base.
-                fthreshOn = (float)(fthreshOn / 100 * i16PanScrSizeY);
+                fthreshOn = fthreshOn / 100 * i16PanScrSizeY;
                 using (Pen pen = new Pen(col, iLineWidth))
                 {
                     gfx_Dest.DrawLine(pen, 0, (i16PanScrSizeY) - fthreshOn,
